@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using System.Security.Cryptography;
+
+namespace ElviRen
+{
+	/// <summary>
+	/// Encrypts a file using Rijndael algorithm.
+	/// </summary>
+	public partial class Encryptor
+	{
+		private FileStream fout;
+		private CryptoStream encStream;
+		private StreamWriter sWriter;
+		private byte[] Key = new byte[28];
+		private byte[] IV = new byte[16];
+
+		/// <summary>
+		/// Writes a line into the file after encrypting it.
+		/// </summary>
+		public void WriteLine(string s)
+		{
+			try 
+			{
+				sWriter.WriteLine(s);
+			}
+			catch (Exception e) 
+			{
+				// A failed write closes all streams before rethrowing, so this instance can't
+				// write again.
+				Close();
+				throw e;
+			}
+		}
+
+		/// <summary>
+		/// Closing the streams.
+		/// </summary>
+		public void Close()
+		{
+			// Writer closes first so buffered text reaches the CryptoStream before the file
+			// closes.
+			sWriter.Close();
+			encStream.Close();
+			fout.Close();
+		}
+	}
+}
