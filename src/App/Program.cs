@@ -18,6 +18,10 @@ namespace App
   ///<summary>Driver class for ElviRen.exe</summary>
   internal static class Program
   {
+    ///<summary>The folder beside the exe that holds the shipped SQL scripts.</summary>
+    internal static string globalDBO = Path.GetDirectoryName(
+      Application.ExecutablePath) + @"\DBO";
+
     ///<summary>Sets up event handlers, checks for any special switches and triggers the start of the application.</summary>
     ///<param name="args">Command-line arguments to the ElviRen application.</param>
     [STAThread]

@@ -151,7 +151,7 @@ namespace ElviRen
 					{
 						BackupSetName = str
 					};
-					backup.Devices.AddDevice(text, DeviceType.Disk);
+					backup.Devices.AddDevice(text, DeviceType.LogicalDevice);
 					backup.Database = WizardDriver.DatabaseName;
 					backup.MediaName = fileName;
 					backup.PercentComplete += new PercentCompleteEventHandler(this.ProgressEvent);

@@ -14,7 +14,7 @@ namespace ElviRen
 		/// <summary>
 		/// Stays as is if neither radio button is checked.
 		/// </summary>
-		private WizardStates _nextstate=WizardStates.ConnectionForm;
+		private WizardStates _nextstate=WizardStates.Test;
 		
 		private System.Windows.Forms.RadioButton rbnAttach;
 		private System.Windows.Forms.RadioButton rbnNew;
@@ -48,12 +48,12 @@ namespace ElviRen
 		void AttachBtnClick(object sender,EventArgs e)
 		{
 			// Runs from btnBack's Click. Pushed whichever option is picked, so a later Pop from
-			// Steps returns NewSqlInstance.
-			WizardDriver.Steps.Push(WizardStates.NewSqlInstance);
+			// Steps returns CreateDatabase.
+			WizardDriver.Steps.Push(WizardStates.CreateDatabase);
 			if(rbnAttach.Checked==true)
-				_nextstate=WizardStates.reg;
+				_nextstate=WizardStates.AttachDatabase;
 			if(rbnNew.Checked==true)
-				_nextstate=WizardStates.NewSqlInstance;
+				_nextstate=WizardStates.CreateDatabase;
 			DialogResult = DialogResult.OK;
 		}
 		

@@ -21,9 +21,9 @@ namespace ElviRen
 		private Panel panel3;
 
 		/// <summary>
-		/// Stays Closed unless Next or Back sets it, so a cancelled dialog reports Closed.
+		/// Stays Cancel unless Next or Back sets it, so a cancelled dialog reports Cancel.
 		/// </summary>
-		private WizardStates _nextState = WizardStates.Closed;
+		private WizardStates _nextState = WizardStates.Cancel;
         private System.ComponentModel.IContainer components = null;
 
 		public DiableFirewallForm()
@@ -76,8 +76,8 @@ namespace ElviRen
 		private void btnNext_Click(object sender, EventArgs e)
 		{
 			// Set up the navigation
-			WizardDriver.Steps.Push(WizardStates.Psw_Input);
-			this._nextState = WizardStates.Psw_Input;
+			WizardDriver.Steps.Push(WizardStates.Test);
+			this._nextState = WizardStates.Test;
 			this.DialogResult = DialogResult.OK;
 		}
 

@@ -21,7 +21,7 @@ namespace ElviRen
         private Label title_label;
         private Label comment_label;
         private LinkLabel path_label;
-        private WizardStates mNextState = WizardStates.lastState;
+        private WizardStates mNextState = WizardStates.Finish;
         private System.ComponentModel.IContainer components = null;
 
         public DropDatabaseForm()
@@ -35,7 +35,7 @@ namespace ElviRen
             ok_button.Enabled = false;
             drop_backup_check.Checked = false;
 
-            Server server = (Server)WizardDriver.GlobalVariables["window.Server.Init.Connection"];
+            Server server = (Server)WizardDriver.GlobalVariables["Server"];
 
             Database database = server.Databases[WizardDriver.DatabaseName];
             path_label.Text = database.PrimaryFilePath;
@@ -58,13 +58,13 @@ namespace ElviRen
         {
             try
             {
-                Server server = (Server)WizardDriver.GlobalVariables["window.Server.Init.Connection"];
+                Server server = (Server)WizardDriver.GlobalVariables["Server"];
 
                 // Passing false skips updating statistics before the detach.
                 server.DetachDatabase(WizardDriver.DatabaseName, false);
 
-                WizardDriver.Steps.Push(WizardStates.bakckup);
-                mNextState = WizardStates.bakckup;
+                WizardDriver.Steps.Push(WizardStates.Finish);
+                mNextState = WizardStates.Finish;
                 this.DialogResult = DialogResult.OK;
             }
             catch (Exception exception)

@@ -12,8 +12,8 @@ namespace ElviRen
 		private FileStream fout;
 		private CryptoStream encStream;
 		private StreamWriter sWriter;
-		private byte[] Key = new byte[28];
-		private byte[] IV = new byte[16];
+		internal static readonly byte[] Key = new byte[32];
+		internal static readonly byte[] IV = new byte[16];
 
 		/// <summary>
 		/// Writes a line into the file after encrypting it.

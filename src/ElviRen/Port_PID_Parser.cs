@@ -187,7 +187,7 @@ namespace ElviRen
 					ProcessInformation procInfo = (ProcessInformation) enumer.Current;
 					if (procInfo.PID == tcpRow.ProcessId)
 					{
-						procInfo.Ports.Add(new PortInfo("Udp Mod.", tcpRow.LocalPort.ToString()));
+						procInfo.Ports.Add(new PortInfo("Tcp Mod.", tcpRow.LocalPort.ToString()));
 					}
 				}
 			}

@@ -27,7 +27,7 @@ namespace ElviRen
 		private System.Windows.Forms.Label lblTitle;
 		private System.Windows.Forms.Panel pnlBody;
 
-		private WizardStates _nextState = WizardStates.InstallationSummary;
+		private WizardStates _nextState = WizardStates.Finish;
 
 		private System.ComponentModel.IContainer components = null;
 
@@ -125,7 +125,7 @@ namespace ElviRen
 			}
 
 			// Stored in every case, and left empty when enumeration fails or finds no instance.
-			WizardDriver.GlobalVariables[gpSqlClusterMsg.sqlServerInstanceNetWorkNamesResults] = instanceNodeNetName;
+			WizardDriver.GlobalVariables["InstanceCollection"] = instanceNodeNetName;
 
 			// Process user choice.
 			if (ShowDialog() != DialogResult.OK)
@@ -158,8 +158,8 @@ namespace ElviRen
 			WizardDriver.Steps.Push(WizardStates.SetupType);
 			// With neither option checked, _nextState keeps its previous value, which is
 			// InstallationSummary on first use.
-			if (rdLocal.Checked) _nextState = WizardStates.FeatureSelection;
-			if (rdRemote.Checked) _nextState = WizardStates.RemoteConnection;
+			if (rdLocal.Checked) _nextState = WizardStates.GetInstance;
+			if (rdRemote.Checked) _nextState = WizardStates.GetServer;
 			DialogResult = DialogResult.OK;
 		}
 

@@ -29,7 +29,7 @@ namespace ElviRen
 
 		public TestConnectionForm()
 		{
-			_nextState = WizardStates.None;
+			_nextState = WizardStates.Start;
 			_connectionString = "";
 			_connectionSuccess = false;
 			components = null;
@@ -71,8 +71,8 @@ namespace ElviRen
 			WizardDriver.SetRegistry(_connectionString);
 
 			// Pushed before leaving so the next step's Back can pop it and return here.
-			WizardDriver.Steps.Push(WizardStates.TEST_CONNECTION);
-			_nextState = WizardStates.CREATE_NEW_DATABASE;
+			WizardDriver.Steps.Push(WizardStates.Test);
+			_nextState = WizardStates.CreateTables;
 			this.DialogResult = DialogResult.OK;
 		}
 

@@ -19,17 +19,20 @@ namespace ElviRen
         public static string LoginPassword = "<login-password>";
         public static string UserName = "";
 
-        public static QuamelinAppType CurrentAppType = QuamelinAppType.ADMIN;
+        public static QuamelinAppType CurrentAppType = QuamelinAppType.ServerApp;
         public static Hashtable Schools = new Hashtable();
         public static Hashtable Regions = new Hashtable();
 
         public static bool DecryptScripts = true;
+        public static bool AutoInstall = true;
+        public static bool MiscScript = true;
+        public static bool CreateDB = false;
 
         private static long schoolCode = 0;
 
         /// <summary>
-        /// Setting the code also derives DatabaseName and LoginName, e.g. 1234 gives
-        /// "ElviRen1234" for both. The per-school registry methods read the same field, so set
+        /// Setting the code also derives DatabaseName, LoginName and UserName, e.g. 1234 gives
+        /// "ElviRen1234" for all three. The per-school registry methods read the same field, so set
         /// it before calling them; until then they use "Software\ElviRen0".
         /// </summary>
         public static long SchoolCode
@@ -40,6 +43,7 @@ namespace ElviRen
                 schoolCode = value;
                 DatabaseName = "ElviRen" + schoolCode;
                 LoginName = "ElviRen" + schoolCode;
+                UserName = "ElviRen" + schoolCode;
               
             }
         }
@@ -47,19 +51,19 @@ namespace ElviRen
         static WizardDriver()
         {
             // Hashtable.Add throws on a duplicate key, so each state can be registered only once.
-            states.Add(WizardStates.SetupTypeState, new SetupTypeForm());
-            states.Add(WizardStates.ServerNameState, new GetServerNameForm());
-            states.Add(WizardStates.InstanceState, new InstanceForm());
-            states.Add(WizardStates.ManageServiceState, new ManageServiceForm());
-            states.Add(WizardStates.AttachDatabaseState, new AttachDatabaseForm());
-            states.Add(WizardStates.CreateDatabaseState, new CreateDatabaseForm());
-            states.Add(WizardStates.ExecuteScriptsState, new ExecuteScriptsForm());
-            states.Add(WizardStates.ReplaceOrManageState, new ReplaceOrManageForm());
-            states.Add(WizardStates.CreateOrAttachState, new CreateOrAttachForm());
-            states.Add(WizardStates.DropDatabaseState, new DropDatabaseForm());
-            states.Add(WizardStates.ManageState, new ManageForm());
-            states.Add(WizardStates.DisableFirewallState, new DiableFirewallForm());
-            states.Add(WizardStates.TestConnectionState,new TestConnectionForm());
+            states.Add(WizardStates.SetupType, new SetupTypeForm());
+            states.Add(WizardStates.GetServer, new GetServerNameForm());
+            states.Add(WizardStates.GetInstance, new InstanceForm());
+            states.Add(WizardStates.ManageService, new ManageServiceForm());
+            states.Add(WizardStates.AttachDatabase, new AttachDatabaseForm());
+            states.Add(WizardStates.CreateDatabase, new CreateDatabaseForm());
+            states.Add(WizardStates.CreateTables, new ExecuteScriptsForm());
+            states.Add(WizardStates.ReplaceOrManage, new ReplaceOrManageForm());
+            states.Add(WizardStates.CreateOrAttach, new CreateOrAttachForm());
+            states.Add(WizardStates.DropDatabase, new DropDatabaseForm());
+            states.Add(WizardStates.Manage, new ManageForm());
+            states.Add(WizardStates.DisableFirewall, new DiableFirewallForm());
+            states.Add(WizardStates.Test,new TestConnectionForm());
 
 
         }
@@ -90,10 +94,10 @@ namespace ElviRen
         {
             GetGlobalVariables(arguments);
 
-            WizardStates state = WizardStates.SetupTypeState;
+            WizardStates state = WizardStates.SetupType;
             // The loop ends on ExitState or when a form returns Cancel. Every NextState a form can
             // return must be registered above, or the lookup yields null and the cast form throws.
-            while (state != WizardStates.ExitState)
+            while (state != WizardStates.Finish)
             {
                
                 IWizardForm form = (IWizardForm)states[state];

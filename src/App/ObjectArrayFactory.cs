@@ -1,0 +1,7 @@
+namespace App {
+	internal class ObjectArrayFactory {
+		internal static object[] CreateObjectArray(int length) {
+			return new object[length];
+		}
+	}
+}
