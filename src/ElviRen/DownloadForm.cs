@@ -161,6 +161,17 @@ namespace ElviRen
             Thread.Sleep(3000);
         }
 
+        private void downloadButton_Click(object sender, EventArgs e)
+        {
+            latestFileBuildNumber = getLatestFileBuildNumber();
+            latestBigfixBuildNumber = getLatestBigfixBuildNumber();
+
+            if (latestFileBuildNumber > latestBigfixBuildNumber)
+                getLatestFileClientFolder();
+            else
+                MessageBox.Show("The installed build is current.");
+        }
+
         private void DownloadForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             client.CancelAsync();

@@ -15,7 +15,7 @@ namespace ElviRen
 {
     public partial class ExecuteScriptsForm : Form, IWizardForm
     {
-        private WizardStates nextState = WizardStates.Quit;
+        private WizardStates nextState = WizardStates.Finish;
         private Server svr = null;
         public ExecuteScriptsForm()
         {
@@ -50,8 +50,8 @@ namespace ElviRen
         private void btnBack_Click(object sender, EventArgs e)
         {
             // Pushes this step so that a later Pop can come back here.
-            WizardDriver.Steps.Push(WizardStates.ExecuteScripts);
-            nextState = WizardStates.CollectData;
+            WizardDriver.Steps.Push(WizardStates.CreateTables);
+            nextState = WizardStates.Finish;
             this.DialogResult = DialogResult.OK;
         }
 
@@ -303,6 +303,51 @@ namespace ElviRen
             command.ExecuteNonQuery();
         }
 
+        private void LoadScriptLists(string path, SortedList tables, SortedList userTypes, SortedList procedures, SortedList views)
+        {
+            ArrayList lines = new ArrayList();
+            string data;
+            if (WizardDriver.DecryptScripts == false)
+            {
+                Decryptor sr = new Decryptor(path);
+                while ((data = sr.ReadLine()) != null)
+                    lines.Add(data);
+                sr.Close();
+            }
+            else
+            {
+                StreamReader sr = new StreamReader(path);
+                while ((data = sr.ReadLine()) != null)
+                    lines.Add(data);
+                sr.Close();
+            }
+            // A closing GO flushes the last statement.
+            lines.Add("GO");
+
+            string key = "";
+            string statement = "";
+            foreach (string line in lines)
+            {
+                if (line.Trim().ToUpper() == "GO")
+                {
+                    // The second word of the first line picks the list; other statements are skipped.
+                    string[] words = key.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                    string kind = words.Length > 1 ? words[1].ToUpper() : "";
+                    if (kind == "TABLE") tables.Add(key, statement);
+                    else if (kind == "TYPE") userTypes.Add(key, statement);
+                    else if (kind == "PROCEDURE" || kind == "PROC") procedures.Add(key, statement);
+                    else if (kind == "VIEW") views.Add(key, statement);
+                    key = "";
+                    statement = "";
+                }
+                else if (statement != "" || line.Trim() != "")
+                {
+                    if (statement == "") key = line.Trim();
+                    statement = statement + line + Environment.NewLine;
+                }
+            }
+        }
+
         private void LoadMiscScripts(string filePath, SortedList scripts)
         {
             string keyWord = "";
@@ -421,7 +466,7 @@ namespace ElviRen
 
         private void DoExecuteScript()
         {
-            string Server = (string)WizardDriver.GlobalVariables[Constants.SERVER];
+            string Server = (string)WizardDriver.GlobalVariables[SettingConstants.SERVERNAME];
             // Integrated Security connects as the Windows account that is running the wizard.
             string ConnSring = string.Format("Data Source={0};Initial Catalog={1};Integrated Security=True",
                 Server, WizardDriver.DatabaseName);

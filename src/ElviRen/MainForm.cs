@@ -353,6 +353,13 @@ namespace ElviRen
 			ht.Add("FileName",fileName);
 		    SaveFilePath(ht);
 		}
+
+		private void SaveFilePath(Hashtable ht)
+		{
+			string fileName = (string)ht["FileName"];
+			if(File.Exists(fileName)) File.Delete(fileName);
+			System.IO.Compression.ZipFile.CreateFromDirectory((string)ht["PathDes"], fileName);
+		}
 		
 		private void extractLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
@@ -494,10 +501,10 @@ namespace ElviRen
 									// change registry settings
 									WizardDriver.SetRegistry(InstanceName);
 									
-									Server server = WizardDriver.GlobalVariables["SqlOperator"] as Server;
+									Server server = WizardDriver.GlobalVariables["Server"] as Server;
 									// Connections to the database are killed before the restore
 									// form opens, so the restore is not blocked by open sessions.
-									// A missing SqlOperator makes server null, and that failure
+									// A missing Server makes server null, and that failure
 									// ends in the outer catch.
 									server.KillAllProcesses(WizardDriver.DatabaseName);
 						
@@ -614,7 +621,7 @@ namespace ElviRen
 									// change registry settings
 									WizardDriver.SetRegistry(InstanceName);
 									
-									Server server = WizardDriver.GlobalVariables["SqlOperator"] as Server;
+									Server server = WizardDriver.GlobalVariables["Server"] as Server;
 									server.KillAllProcesses(WizardDriver.DatabaseName);
 									
 									RestoreForm form4 = new RestoreForm();

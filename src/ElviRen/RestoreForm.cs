@@ -109,7 +109,7 @@ namespace ElviRen
         /// Replaces any login of the same name with a SQL login whose password policy is not
         /// enforced.
         /// </summary>
-        static void CreateLogin(Server mDBServer, string Login, string LoginPassword)
+        internal static void CreateLogin(Server mDBServer, string Login, string LoginPassword)
         {
             LoginCollection loginCollection = mDBServer.Logins;
             if (loginCollection.Contains(Login))
@@ -126,7 +126,7 @@ namespace ElviRen
         /// The database must already exist; a user of the same name is dropped and recreated, then
         /// added to each role.
         /// </summary>
-        static void AddUserToDb(Server mDBServer, string dbName, string userName,
+        internal static void AddUserToDb(Server mDBServer, string dbName, string userName,
                                 string loginName, params string[] roles)
         {
             Database dbtbl = mDBServer.Databases[dbName];

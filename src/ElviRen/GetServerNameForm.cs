@@ -1,0 +1,196 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using App;
+
+namespace ElviRen
+{
+	public class GetServerNameForm : Form, IWizardForm
+	{
+		private Button btnBack;
+		private Button btnNext;
+		private Button btnCancel;
+		private Label lblServerName;
+		private TextBox txtServerName;
+		private Panel panel2;
+		private Label nextlbl;
+		private Panel panel3;
+
+		private WizardStates _nextState = WizardStates.Cancel;
+		private System.ComponentModel.IContainer components = null;
+
+		public GetServerNameForm()
+		{
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Connects HelperVerbs to the given server and picks the next step: ReplaceOrManage when
+		/// the school database already exists there, else CreateOrAttach.
+		/// </summary>
+		internal static WizardStates ConnectAndChooseState(string serverName)
+		{
+			HelperVerbs.InstanceName = serverName;
+			HelperVerbs.ConnectServer();
+			if (HelperVerbs.Server.Databases.Contains(WizardDriver.DatabaseName))
+				return WizardStates.ReplaceOrManage;
+			return WizardStates.CreateOrAttach;
+		}
+
+		#region IWizardForm Members
+
+		public DialogResult ShowWizardForm()
+		{
+			if (ShowDialog() != DialogResult.OK)
+				return DialogResult.Cancel;
+			else
+				return DialogResult.OK;
+		}
+
+		public WizardStates NextState
+		{
+			get
+			{
+				return this._nextState;
+			}
+		}
+
+		#endregion
+
+		private void btnNext_Click(object sender, EventArgs e)
+		{
+			string serverName = txtServerName.Text;
+			WizardDriver.GlobalVariables[SettingConstants.SERVERNAME] = serverName;
+			WizardStates next = ConnectAndChooseState(serverName);
+			WizardDriver.Steps.Push(WizardStates.GetServer);
+			this._nextState = next;
+			this.DialogResult = DialogResult.OK;
+		}
+
+		private void btnBack_Click(object sender, EventArgs e)
+		{
+			this._nextState = (WizardStates)WizardDriver.Steps.Pop();
+			this.DialogResult = DialogResult.OK;
+		}
+
+		private void panel3_Paint(object sender, PaintEventArgs e)
+		{
+			using (Pen pen = new Pen(Color.White, 2))
+				e.Graphics.DrawRectangle(pen, 0, 0, panel3.Width, panel3.Height);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			this.btnCancel = new Button();
+			this.btnBack = new Button();
+			this.btnNext = new Button();
+			this.lblServerName = new Label();
+			this.txtServerName = new TextBox();
+			this.panel2 = new Panel();
+			this.nextlbl = new Label();
+			this.panel3 = new Panel();
+			this.panel3.SuspendLayout();
+			this.SuspendLayout();
+			// btnCancel
+			this.btnCancel.DialogResult = DialogResult.Cancel;
+			this.btnCancel.Location = new Point(409, 320);
+			this.btnCancel.Name = "btnCancel";
+			this.btnCancel.Size = new Size(75, 25);
+			this.btnCancel.TabIndex = 4;
+			this.btnCancel.Text = "Cancel";
+			this.btnCancel.UseCompatibleTextRendering = true;
+			this.btnCancel.UseVisualStyleBackColor = true;
+			// btnBack
+			this.btnBack.Location = new Point(247, 320);
+			this.btnBack.Name = "btnBack";
+			this.btnBack.Size = new Size(75, 25);
+			this.btnBack.TabIndex = 2;
+			this.btnBack.Text = "< Back";
+			this.btnBack.UseCompatibleTextRendering = true;
+			this.btnBack.UseVisualStyleBackColor = true;
+			this.btnBack.Click += new EventHandler(this.btnBack_Click);
+			// btnNext
+			this.btnNext.Location = new Point(328, 320);
+			this.btnNext.Name = "btnNext";
+			this.btnNext.Size = new Size(75, 25);
+			this.btnNext.TabIndex = 3;
+			this.btnNext.Text = "Next >";
+			this.btnNext.UseCompatibleTextRendering = true;
+			this.btnNext.UseVisualStyleBackColor = true;
+			this.btnNext.Click += new EventHandler(this.btnNext_Click);
+			// lblServerName
+			this.lblServerName.Location = new Point(16, 16);
+			this.lblServerName.Name = "lblServerName";
+			this.lblServerName.RightToLeft = RightToLeft.No;
+			this.lblServerName.Size = new Size(440, 32);
+			this.lblServerName.TabIndex = 0;
+			this.lblServerName.Text = "Type the name of the SQL Server to connect to (server or server\\instance):";
+			// txtServerName
+			this.txtServerName.Location = new Point(16, 56);
+			this.txtServerName.Name = "txtServerName";
+			this.txtServerName.RightToLeft = RightToLeft.No;
+			this.txtServerName.Size = new Size(300, 21);
+			this.txtServerName.TabIndex = 1;
+			// panel2
+			this.panel2.BackColor = Color.CornflowerBlue;
+			this.panel2.Dock = DockStyle.Top;
+			this.panel2.Location = new Point(5, 5);
+			this.panel2.Name = "panel2";
+			this.panel2.Size = new Size(486, 6);
+			this.panel2.TabIndex = 5;
+			// nextlbl
+			this.nextlbl.BackColor = Color.Transparent;
+			this.nextlbl.Dock = DockStyle.Top;
+			this.nextlbl.Font = new Font("Tahoma", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+			this.nextlbl.ForeColor = Color.White;
+			this.nextlbl.Location = new Point(5, 11);
+			this.nextlbl.Name = "nextlbl";
+			this.nextlbl.Padding = new Padding(6);
+			this.nextlbl.RightToLeft = RightToLeft.No;
+			this.nextlbl.Size = new Size(486, 40);
+			this.nextlbl.TabIndex = 6;
+			this.nextlbl.Text = "SQL Server Name";
+			// panel3
+			this.panel3.BackColor = Color.WhiteSmoke;
+			this.panel3.Controls.Add(this.lblServerName);
+			this.panel3.Controls.Add(this.txtServerName);
+			this.panel3.Location = new Point(12, 60);
+			this.panel3.Name = "panel3";
+			this.panel3.Size = new Size(472, 240);
+			this.panel3.TabIndex = 7;
+			this.panel3.Paint += new PaintEventHandler(this.panel3_Paint);
+			// GetServerNameForm
+			this.AutoScaleDimensions = new SizeF(6F, 13F);
+			this.AutoScaleMode = AutoScaleMode.Font;
+			this.BackgroundImage = Resources2.background;
+			this.ClientSize = new Size(496, 358);
+			this.Controls.Add(this.panel3);
+			this.Controls.Add(this.nextlbl);
+			this.Controls.Add(this.panel2);
+			this.Controls.Add(this.btnCancel);
+			this.Controls.Add(this.btnBack);
+			this.Controls.Add(this.btnNext);
+			this.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+			this.FormBorderStyle = FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "GetServerNameForm";
+			this.Padding = new Padding(5);
+			this.RightToLeft = RightToLeft.No;
+			this.StartPosition = FormStartPosition.CenterScreen;
+			this.Text = "SQL Server Name";
+			this.panel3.ResumeLayout(false);
+			this.panel3.PerformLayout();
+			this.ResumeLayout(false);
+		}
+	}
+}
