@@ -1,0 +1,53 @@
+using System;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace ElviRen.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void ReadClassesRootKey_ThrowsWithoutTheClientKeyAndNamesItWithTheKey()
+        {
+            const string key = @"Installer\Products\6A460C335F68751459926BCC51A387A3";
+            RegistryKey existing = Registry.ClassesRoot.OpenSubKey(key);
+            if (existing != null) existing.Close();
+            try
+            {
+                Registry.ClassesRoot.DeleteSubKeyTree(key, false);
+                Assert.ThrowsAny<Exception>(() => App.Program.ReadClassesRootKey());
+
+                Registry.ClassesRoot.CreateSubKey(key).Close();
+                Assert.EndsWith(key, App.Program.ReadClassesRootKey(), StringComparison.OrdinalIgnoreCase);
+            }
+            finally
+            {
+                if (existing == null) Registry.ClassesRoot.DeleteSubKeyTree(key, false);
+                else Registry.ClassesRoot.CreateSubKey(key).Close();
+            }
+        }
+
+        [Fact]
+        public void SchoolCodeForm_TakesANumericCodeOnOk()
+        {
+            Timer timer = Ui.OnEachTick(() =>
+            {
+                foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                {
+                    if (!(form is SchoolCodeForm)) continue;
+                    Ui.Control<TextBox>(form, "cbo_SchoolCode").Text = "1234";
+                    Ui.Control<Button>(form, "okbutt").PerformClick();
+                }
+            });
+            try
+            {
+                Assert.Equal(1234L, SchoolCodeForm.GetSchoolCode());
+            }
+            finally
+            {
+                timer.Stop();
+            }
+        }
+    }
+}
