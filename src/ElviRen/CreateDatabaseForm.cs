@@ -47,7 +47,8 @@ namespace ElviRen
 		private void btnNext_Click(object sender, EventArgs e)
 		{
 			Server server = (Server)WizardDriver.GlobalVariables["Server"];
-			new Database(server, WizardDriver.DatabaseName).Create();
+			if (!server.Databases.Contains(WizardDriver.DatabaseName))
+				new Database(server, WizardDriver.DatabaseName).Create();
 			WizardDriver.CreateDB = true;
 			WizardDriver.Steps.Push(WizardStates.CreateDatabase);
 			this._nextState = WizardStates.Manage;
