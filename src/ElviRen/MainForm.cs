@@ -259,14 +259,14 @@ namespace ElviRen
 			// An empty path means the picker was cancelled or failed, and nothing is copied.
 			if( txt == "" ) return;
 
-			string srcPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop),"Setup64");
+			string srcPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 			if(!Directory.Exists(srcPath)) Directory.CreateDirectory(srcPath);
 
 			srcPath = Path.Combine(srcPath,"Database");
 			if(!Directory.Exists(srcPath)) Directory.CreateDirectory(srcPath);
 			
 			
-			// Only files are deleted here. Subfolders of Setup64\Database are left as they are.
+			// Only files are deleted here. Subfolders of the desktop Database folder are left as they are.
 			string[] srcFiles = Directory.GetFiles(srcPath);
 			for(int i = 0 ; i < srcFiles.Length ; i++)
 			{
