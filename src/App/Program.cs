@@ -55,8 +55,7 @@ namespace App
           ElviRen.WizardDriver.DecryptScripts = true;
       }
 
-      // Any exception here, including one from opening the key for writing, is reported as the
-      // older client being absent.
+      // Any exception here is reported as the older client being absent.
       try {
       ReadClassesRootKey();
       }
@@ -114,7 +113,7 @@ namespace App
       Microsoft.Win32.RegistryKey rk = 
       	Microsoft.Win32.Registry.ClassesRoot;
       Microsoft.Win32.RegistryKey rk2 = 
-      	rk.OpenSubKey(s_Key, true);
+      	rk.OpenSubKey(s_Key);
       // OpenSubKey returns null when the product key is absent, so this line throws in that case.
       return rk2.ToString();
     }
@@ -201,7 +200,7 @@ namespace App
 
       string szConfigFile = Path.GetDirectoryName( 
         Application.ExecutablePath) + @"\schools.dat";
-      if (!File.Exists(szConfigFile))
+      if (File.Exists(szConfigFile))
       {
         if(File.Exists(szSchoolLoc))
           File.Delete(szSchoolLoc);
