@@ -31,9 +31,9 @@ namespace ElviRen
 
         private void cbo_SchoolCode_KeyDown(object sender, KeyEventArgs e)
         {
-            // KeyPreview sends every key except Escape here before the text box sees it, and each
-            // one tries to accept the current text.
-            if (e.KeyData != Keys.Escape)
+            // KeyPreview sends every key here before the text box sees it; only Enter accepts the
+            // current text, so digits typed so far are not taken as the code.
+            if (e.KeyData == Keys.Enter)
             {
                 try
                 {
@@ -63,10 +63,12 @@ namespace ElviRen
 
         public static long GetSchoolCode()
         {
-            SchoolCodeForm form = new SchoolCodeForm();
-            if (form.ShowDialog() == DialogResult.OK)
+            using (SchoolCodeForm form = new SchoolCodeForm())
             {
-                return form.schoolCode;
+                if (form.ShowDialog() == DialogResult.OK)
+                {
+                    return form.schoolCode;
+                }
             }
             // A result of 0 means the dialog closed without an accepted code.
             return 0L;

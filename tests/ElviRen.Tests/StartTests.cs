@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -29,13 +30,23 @@ namespace ElviRen.Tests
         }
 
         [Fact]
-        public void SchoolCodeForm_TakesANumericCodeOnOk()
+        public void SchoolCodeForm_TakesTheWholeNumericCodeOnOk()
         {
+            bool typed = false;
             Timer timer = Ui.OnEachTick(() =>
             {
                 foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
                 {
                     if (!(form is SchoolCodeForm)) continue;
+                    if (!typed)
+                    {
+                        // A digit key pressed while typing must not accept the partial code "1".
+                        typed = true;
+                        Ui.Control<TextBox>(form, "cbo_SchoolCode").Text = "1";
+                        typeof(SchoolCodeForm).GetMethod("cbo_SchoolCode_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(form, new object[] { form, new KeyEventArgs(Keys.D2) });
+                        continue;
+                    }
                     Ui.Control<TextBox>(form, "cbo_SchoolCode").Text = "1234";
                     Ui.Control<Button>(form, "okbutt").PerformClick();
                 }
