@@ -150,7 +150,8 @@ namespace ElviRen {
             // The last block has no following "IF " line, so it is flushed here.
             st = st.Trim();
             if (st != "") {
-                if (temp1 != "") indexScript.Add(string.Format("[{0}] - {1}", indexScript.Count + 1, temp1), st);
+                // As in the loop, only the listed index names are kept, keyed by the bare name.
+                if (Array.IndexOf(new string[] { "something1", "something2", "something3", "something4", "something5", "something6", "something7" }, temp1) >= 0) indexScript.Add(temp1, st);
                 if (temp2 != "") tablesScript.Add(string.Format("[{0}] - {1}", tablesScript.Count + 1, temp2), st);
                 if (temp3 != "") viewsScript.Add(string.Format("[{0}] - {1}", viewsScript.Count + 1, temp3), st);
                 if (temp4 != "") sp_triggerScript.Add(string.Format("[{0}] - {1}", sp_triggerScript.Count + 1, temp4), st);

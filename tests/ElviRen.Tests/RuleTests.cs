@@ -49,6 +49,20 @@ namespace ElviRen.Tests
             Assert.Equal("CREATE VIEW vStudent\r\nAS SELECT Id FROM Student", views["[1] - dbo.vStudent"]);
             Assert.Equal("CREATE TRIGGER tStudent ON Student AFTER INSERT AS SET NOCOUNT ON", triggers["[1] - dbo.tStudent"]);
             Assert.Equal(new int[] { 1, 1, 1 }, new int[] { tables.Count, views.Count, triggers.Count });
+
+            // A file that ends with an index block files it as the loop does: a listed name under
+            // its bare name, an unlisted one not at all.
+            foreach (string last in new string[] { "something3", "other" })
+            {
+                encryptor = new Encryptor(path);
+                encryptor.WriteLine("-- CREATE INDEX : " + last);
+                encryptor.WriteLine("CREATE INDEX " + last + " ON Student (Id)");
+                encryptor.Close();
+                index = new SortedList();
+                typeof(RefreshDatabaseForm).GetMethod("ReadSqlFile", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { path, index, new SortedList(), new SortedList(), new SortedList() });
+                Assert.Equal(last == "other" ? new object[0] : new object[] { last }, index.Keys);
+            }
         }
     }
 }
