@@ -36,7 +36,7 @@ namespace ElviRen
 			string registry = WizardDriver.GetRegistry();
 			Hashtable globalVariables = WizardDriver.GlobalVariables;
 			ServerConnection sc = new ServerConnection(registry);
-			sc.LoginSecure = false;
+			sc.LoginSecure = true;
 			sc.Connect();
 			Database database = new Server(sc).Databases[WizardDriver.DatabaseName];
 			ArrayList s = new ArrayList();
@@ -59,6 +59,7 @@ namespace ElviRen
 				// because btnOK is already disabled.
 				Application.DoEvents();
 			}
+			sc.Disconnect();
 			this.lbFrom.Text = "";
 			bool flag = true;
 			if (e.Count != 0)
@@ -81,6 +82,7 @@ namespace ElviRen
 			string str = "Backup";
 			if (registry == "")
 			{
+				this.btnOK.Enabled = true;
 				return;
 			}
 			else if (!this.Check())
@@ -117,7 +119,7 @@ namespace ElviRen
 						File.Delete(fileName);
 					}
 					ServerConnection sc = new ServerConnection(registry);
-					sc.LoginSecure = false;
+					sc.LoginSecure = true;
 					sc.Connect();
 					Server server = new Server(sc);
 					BackupDevice backupDevice = server.BackupDevices[text];
@@ -155,6 +157,7 @@ namespace ElviRen
 					backup.Database = WizardDriver.DatabaseName;
 					backup.MediaName = fileName;
 					backup.PercentComplete += new PercentCompleteEventHandler(this.ProgressEvent);
+					this.pBar.Maximum = 100;
 					backup.SqlBackup(server);
 					sc.Disconnect();
 					// The dialog closes with OK either way, because the backup has already been
@@ -177,8 +180,7 @@ namespace ElviRen
 
 		private void ProgressEvent(object sender, PercentCompleteEventArgs e)
 		{
-			// Percent runs 0 to 100, but Maximum is still the table count set in Check. With 40
-			// tables, the bar stops once the backup passes 40%.
+			// Percent runs 0 to 100, the bar's Maximum during the backup.
 			if (e.Percent <= this.pBar.Maximum)
 			{
 				this.pBar.Value = e.Percent;

@@ -17,16 +17,16 @@ namespace ElviRen {
 		public static ServerInstance Servers = null;
 		public static void Initialize() {
 			ManagedComputer oMc = new ManagedComputer("");
-			string ComputerName = oMc.Name;
-			System.Collections.Hashtable ht = new System.Collections.Hashtable();
+			ComputerName = oMc.Name;
+			Services = new System.Collections.Hashtable();
 		}
 		/// <summary>
-		/// Connects with SQL Server authentication. If Connect throws, nothing is published. On
+		/// Connects with Windows authentication. If Connect throws, nothing is published. On
 		/// success the connection and Server are shared through fixed GlobalVariables keys.
 		/// </summary>
 		public static void ConnectServer() {
 			ServerConnection oServerCon = new ServerConnection(InstanceName);
-			oServerCon.LoginSecure = false;
+			oServerCon.LoginSecure = true;
 			oServerCon.Connect();
 			Server = new Server(oServerCon);
 			WizardDriver.GlobalVariables[
