@@ -100,7 +100,9 @@ namespace ElviRen
 						{
 							if (service.Type == ManagedServiceType.SqlServer)
 							{
-								if (service.Name.Contains(serverInstance.Name))
+								// Only the instance's own service matches: MSSQLSERVER for the default
+								// instance, MSSQL$name for a named one.
+								if (service.Name == "MSSQL$" + serverInstance.Name || service.Name == (serverInstance.Name == string.Empty ? "MSSQLSERVER" : serverInstance.Name))
 								{
 									// Hashtable.Add throws if this key is already present. That
 									// exception reaches the catch below, which disables the remote
