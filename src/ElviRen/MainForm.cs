@@ -279,16 +279,20 @@ namespace ElviRen
 			string fileName = Path.Combine(WizardDriver.GetRegistry("InstallPath"),"Quamelin.Database.mdf");
 			string fileDes = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop),"Database\\Quamelin.Database.mdf");
 			// Each copy is skipped when its source is absent. File.Copy is called without
-			// overwrite, so an existing target throws, the empty catch swallows it and the older
-			// file stays.
+			// overwrite, so an existing target throws; a failed copy is shown and nothing is packed.
 			if( File.Exists(fileName))
 			{
 				try
 				{
 					File.Copy(fileName, fileDes);
 				}
-				catch
+				catch(System.Exception ex)
 				{
+					ExceptionForm form = new ExceptionForm();
+					form.Exception = ex;
+					form.ShowDialog();
+					form.Dispose();
+					return;
 				}
 			}
 
@@ -300,8 +304,13 @@ namespace ElviRen
 				{
 					File.Copy(fileName, fileDes);
 				}
-				catch
+				catch(System.Exception ex)
 				{
+					ExceptionForm form = new ExceptionForm();
+					form.Exception = ex;
+					form.ShowDialog();
+					form.Dispose();
+					return;
 				}
 			}
 
@@ -313,8 +322,13 @@ namespace ElviRen
 				{
 					File.Copy(fileName, fileDes);
 				}
-				catch
+				catch(System.Exception ex)
 				{
+					ExceptionForm form = new ExceptionForm();
+					form.Exception = ex;
+					form.ShowDialog();
+					form.Dispose();
+					return;
 				}
 			}
 
@@ -326,8 +340,13 @@ namespace ElviRen
 				{
 					File.Copy(fileName, fileDes);
 				}
-				catch
+				catch(System.Exception ex)
 				{
+					ExceptionForm form = new ExceptionForm();
+					form.Exception = ex;
+					form.ShowDialog();
+					form.Dispose();
+					return;
 				}
 			}
 
@@ -339,8 +358,13 @@ namespace ElviRen
 				{
 					File.Copy(fileName, fileDes);
 				}
-				catch
+				catch(System.Exception ex)
 				{
+					ExceptionForm form = new ExceptionForm();
+					form.Exception = ex;
+					form.ShowDialog();
+					form.Dispose();
+					return;
 				}
 			}
 			
@@ -452,7 +476,7 @@ namespace ElviRen
 																
 								// Is Service a SqlServer
 								if(	service.Type==ManagedServiceType.SqlServer &&
-									service.Name.Contains(instance.Name) )
+									(service.Name == "MSSQL$" + instance.Name || service.Name == (instance.Name == string.Empty ? "MSSQLSERVER" : instance.Name)) )
 								{
 									ht.Add(hashKey,service.Name);
 								}
@@ -536,6 +560,7 @@ namespace ElviRen
 		{
 			GetFilePathForm test = new GetFilePathForm();
 			DialogResult rslt = test.ShowDialog();
+			test.Dispose();
 		}
 		
 		/// <summary>
@@ -577,7 +602,7 @@ namespace ElviRen
 																
 								// Is Service a SqlServer
 								if(	service.Type==ManagedServiceType.SqlServer &&
-									service.Name.Contains(instance.Name) )
+									(service.Name == "MSSQL$" + instance.Name || service.Name == (instance.Name == string.Empty ? "MSSQLSERVER" : instance.Name)) )
 								{
 									ht.Add(hashKey,service.Name);
 								}
