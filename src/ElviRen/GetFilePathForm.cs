@@ -75,10 +75,11 @@ namespace ElviRen
 
 		private void filePathForm_Activated(object sender, EventArgs e)
 		{
-			// Activated fires on every activation, so the text box is reset to the stored path
-			// each time. The default folder is created and stored only when no value exists yet.
+			// Runs once, on Load, so a folder the user picks or types is not reset when the form
+			// regains focus. The default folder is created and stored only when no value exists yet
+			// (GetRegistry reads a missing value as "").
 			string YESDBPath = WizardDriver.GetRegistry(StringResources.ReadString(1295));
-			if (YESDBPath == null)
+			if (YESDBPath == "")
 			{
 				YESDBPath = WizardDriver.GetRegistry(StringResources.ReadString(34)) + StringResources.ReadString(5333);
 				if (!Directory.Exists(YESDBPath))
@@ -181,7 +182,7 @@ namespace ElviRen
 			this.RightToLeft = (System.Windows.Forms.RightToLeft) EmbeddedDataReader.ReadInt32(4320);
 			this.StartPosition = (System.Windows.Forms.FormStartPosition) EmbeddedDataReader.ReadInt32(4324);
 			this.Text = StringResources.ReadString(5582);
-			this.Activated += new System.EventHandler(this.filePathForm_Activated);
+			this.Load += new System.EventHandler(this.filePathForm_Activated);
 			this.ResumeLayout(EmbeddedDataReader.ReadInt32(4328) != 0);
 			this.PerformLayout();
 		}
