@@ -100,9 +100,10 @@ namespace ElviRen
                 FirewallController.OperationOutcome errorlevel = firewall.AddApplication(i.PPath, i.PName);
                 if (errorlevel != FirewallController.OperationOutcome.NO_ERROR)
                 {
-                    // The first failure ends the loop. Applications already added stay in the
-                    // firewall, and Next stays disabled because it is re-enabled only after the
-                    // loop.
+                    // The first failure ends the loop; Program's ThreadException handler shows it.
+                    // Applications already added stay in the firewall, and Next is enabled again so
+                    // the wizard can go on.
+                    btnNext.Enabled = true;
                     throw new ApplicationException("Windows Firewall could not be changed, err code: " + errorlevel);
                 }
             }
@@ -126,7 +127,8 @@ namespace ElviRen
 
 		private void panel3_Paint(object sender, PaintEventArgs e)
 		{
-			e.Graphics.DrawRectangle(new Pen(Color.White,2),0,0,panel3.Width - 0,panel3.Height - 0);
+			using (Pen pen = new Pen(Color.White,2))
+				e.Graphics.DrawRectangle(pen,0,0,panel3.Width - 0,panel3.Height - 0);
 
 		}
 
