@@ -237,8 +237,8 @@ namespace ElviRen
             while (ide.MoveNext())
             {
 				DictionaryEntry de = (DictionaryEntry)ide.Current;
-                // The counter restarts for each section, so the chunking and the progress bar
-                // count from that section's first line.
+                // A GO line ends a batch, so a statement is sent whole. The counter restarts for
+                // each section, so the progress bar counts from that section's first line.
                 int nPos = 0;
                 ArrayList scripts = (ArrayList)de.Value;
                 progressBar1.Maximum = scripts.Count;
@@ -247,8 +247,9 @@ namespace ElviRen
                 string script = "";
                 foreach (string line in scripts)
                 {
-                    script = script + line + Environment.NewLine;
-                    if (nPos % 99 == 0)
+                    if (line.ToUpper() != "GO")
+                        script = script + line + Environment.NewLine;
+                    else
                     {
                         try
                         {
@@ -265,9 +266,9 @@ namespace ElviRen
                     nPos++;
 
                 }
-                // Lines after the last chunk run here outside any try, so a failure in this tail
+                // Lines after the last GO run here outside any try, so a failure in this tail
                 // stops the misc scripts and propagates to the caller, unlike a failure in an
-                // earlier chunk.
+                // earlier batch.
                 if (!script.Equals(""))
                 {
                     ExecuteScript(script, conn);
@@ -472,17 +473,24 @@ namespace ElviRen
                 Server, WizardDriver.DatabaseName);
             SqlConnection conn = new SqlConnection(ConnSring);
             conn.Open();
-            //upgrade Schema
-            ExecuteTableScripts(conn);
-
-            //Misc Scripts
-            if (WizardDriver.MiscScript)
+            // A failing script ends the run; the connection is closed either way.
+            try
             {
-                // Misc scripts run only when MiscScript is set and CreateDB is not.
-                if (!WizardDriver.CreateDB)
-                    ExecuteMiscScripts(conn);
+                //upgrade Schema
+                ExecuteTableScripts(conn);
+
+                //Misc Scripts
+                if (WizardDriver.MiscScript)
+                {
+                    // Misc scripts run only when MiscScript is set and CreateDB is not.
+                    if (!WizardDriver.CreateDB)
+                        ExecuteMiscScripts(conn);
+                }
             }
-            conn.Close();
+            finally
+            {
+                conn.Close();
+            }
 
             //disable buttons
             btnBack.Visible = WizardDriver.CreateDB;
