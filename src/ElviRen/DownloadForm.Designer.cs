@@ -10,6 +10,8 @@ namespace ElviRen
             {
                 components.Dispose();
             }
+            if (disposing)
+                client.Dispose();
             base.Dispose(disposing);
         }
 

@@ -63,6 +63,8 @@ namespace ElviRen
             byte[] resultBytes = client.DownloadData(addr);
             string resultStr = Encoding.UTF8.GetString(resultBytes);
             resultStr = resultStr.Replace("<span id=\"getHelperDownloadPathURLResponse\">", "");
+            resultStr = resultStr.Replace("</span>", "");
+            resultStr = resultStr.Replace("<br />", "");
 
             return Convert.ToInt32(resultStr);
         }
@@ -81,7 +83,10 @@ namespace ElviRen
 
         public void DownloadFileCallback2(Object sender, AsyncCompletedEventArgs e)
         {
-            if (!this.cancel)
+            // A failed download is shown, and neither the registry nor the install is touched.
+            if (!this.cancel && e.Error != null)
+                MessageBox.Show(e.Error.Message);
+            else if (!this.cancel)
             {
                 Application.DoEvents();
                 Thread.Sleep(1000);
