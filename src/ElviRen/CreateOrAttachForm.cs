@@ -66,8 +66,9 @@ namespace ElviRen
 		}
 		void LineRectPaint(object sender, PaintEventArgs e)
 		{
-			e.Graphics.DrawRectangle
-				(new Pen(Color.White, 2.0F), 1, 2, BorderPanel.Width-1, BorderPanel.Height-2);
+			using (Pen pen = new Pen(Color.White, 2.0F))
+				e.Graphics.DrawRectangle
+					(pen, 1, 2, BorderPanel.Width-1, BorderPanel.Height-2);
 		}
 
 		protected override void Dispose(bool disposing)

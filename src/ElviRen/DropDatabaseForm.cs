@@ -98,7 +98,8 @@ namespace ElviRen
             // DrawRectangle covers width+1 pixels, so 559x290 becomes 558x289 to keep the right
             // and bottom edges inside the panel.
             Rectangle rectangle = new Rectangle(0, 0, border_panel.Width - 1, border_panel.Height - 1);
-            e.Graphics.DrawRectangle(new Pen(Color.White, 1f), 0, 0, rectangle.Width, rectangle.Height);
+            using (Pen pen = new Pen(Color.White, 1f))
+                e.Graphics.DrawRectangle(pen, 0, 0, rectangle.Width, rectangle.Height);
         }
 
         private void path_label_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

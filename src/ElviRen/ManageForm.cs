@@ -63,7 +63,8 @@ namespace ElviRen
 
 		private void panel3_Paint(object sender, PaintEventArgs e)
 		{
-			e.Graphics.DrawRectangle(new Pen(Color.White,2),0,0,panel3.Width - 0,panel3.Height - 0);
+			using (Pen pen = new Pen(Color.White,2))
+				e.Graphics.DrawRectangle(pen,0,0,panel3.Width - 0,panel3.Height - 0);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -121,7 +121,8 @@ namespace ElviRen
 		private void pPanel_Paint(object sender, PaintEventArgs e)
 		{
 			// Minus one keeps the 1-pixel border inside; a 200-pixel-wide panel draws x 0 to 199.
-			e.Graphics.DrawRectangle(new Pen(Color.White, 1), 0, 0, pPanel.Width - 1, pPanel.Height - 1);
+			using (Pen pen = new Pen(Color.White, 1))
+				e.Graphics.DrawRectangle(pen, 0, 0, pPanel.Width - 1, pPanel.Height - 1);
 		}
 
 		#endregion
