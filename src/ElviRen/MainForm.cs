@@ -476,7 +476,7 @@ namespace ElviRen
 																
 								// Is Service a SqlServer
 								if(	service.Type==ManagedServiceType.SqlServer &&
-									(service.Name == "MSSQL$" + instance.Name || service.Name == (instance.Name == string.Empty ? "MSSQLSERVER" : instance.Name)) )
+									SetupTypeForm.IsInstanceService(service.Name, instance.Name) )
 								{
 									ht.Add(hashKey,service.Name);
 								}
@@ -602,7 +602,7 @@ namespace ElviRen
 																
 								// Is Service a SqlServer
 								if(	service.Type==ManagedServiceType.SqlServer &&
-									(service.Name == "MSSQL$" + instance.Name || service.Name == (instance.Name == string.Empty ? "MSSQLSERVER" : instance.Name)) )
+									SetupTypeForm.IsInstanceService(service.Name, instance.Name) )
 								{
 									ht.Add(hashKey,service.Name);
 								}

@@ -100,9 +100,7 @@ namespace ElviRen
 						{
 							if (service.Type == ManagedServiceType.SqlServer)
 							{
-								// Only the instance's own service matches: MSSQLSERVER for the default
-								// instance, MSSQL$name for a named one.
-								if (service.Name == "MSSQL$" + serverInstance.Name || service.Name == (serverInstance.Name == string.Empty ? "MSSQLSERVER" : serverInstance.Name))
+								if (IsInstanceService(service.Name, serverInstance.Name))
 								{
 									// Hashtable.Add throws if this key is already present. That
 									// exception reaches the catch below, which disables the remote
@@ -134,6 +132,15 @@ namespace ElviRen
 				return DialogResult.Cancel;
 			else
 				return DialogResult.OK;
+		}
+
+		/// <summary>
+		/// True only for the instance's own SQL Server service: MSSQLSERVER for the default
+		/// instance, MSSQL$name for a named one.
+		/// </summary>
+		internal static bool IsInstanceService(string serviceName, string instanceName)
+		{
+			return serviceName == "MSSQL$" + instanceName || serviceName == (instanceName == string.Empty ? "MSSQLSERVER" : instanceName);
 		}
 
 		#endregion
