@@ -150,7 +150,7 @@ namespace App
 
       try {
       // Load school info
-      byte[] szSchool = Resources2.schools;
+      byte[] szSchool = Resources.schools;
 
       string szAppDataDir = Application.CommonAppDataPath;
 

@@ -171,7 +171,7 @@ namespace ElviRen
 			this.AcceptButton = this.okButton;
 			this.AutoScaleDimensions = new SizeF(6F, 13F);
 			this.AutoScaleMode = AutoScaleMode.Font;
-			this.BackgroundImage = Resources2.background;
+			this.BackgroundImage = Resources.background;
 			this.CancelButton = this.cancelButton;
 			this.ClientSize = new Size(496, 358);
 			this.Controls.Add(this.panel3);

@@ -232,7 +232,7 @@ namespace ElviRen
 			this.lbFrom.Text = "";
 			base.AutoScaleDimensions = new System.Drawing.SizeF(8f, 16f);
 			base.AutoScaleMode = AutoScaleMode.Font;
-			this.BackgroundImage = Resources2.Backup3;
+			this.BackgroundImage = Resources.Backup3;
 			base.CancelButton = this.btnClose;
 			base.ClientSize = new System.Drawing.Size(605, 469);
 			base.Controls.Add(this.lbFrom);

@@ -188,7 +188,7 @@ namespace ElviRen
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.BackgroundImage = App.Resources2.background;
+			this.BackgroundImage = App.Resources.background;
 			this.ClientSize = new System.Drawing.Size(480, 337);
 			this.Controls.Add(this.BorderPanel);
 			this.Controls.Add(this.lbInstall);

@@ -193,7 +193,7 @@ namespace ElviRen
 			// CryptoForm
 			this.AutoScaleDimensions = new SizeF(6F, 13F);
 			this.AutoScaleMode = AutoScaleMode.Font;
-			this.BackgroundImage = Resources2.background;
+			this.BackgroundImage = Resources.background;
 			this.CancelButton = this.closeButton;
 			this.ClientSize = new Size(496, 358);
 			this.Controls.Add(this.panel3);

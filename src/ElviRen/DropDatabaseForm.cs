@@ -219,7 +219,7 @@ namespace ElviRen
             this.title_label.Text = "Finish";
             base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackgroundImage = App.Resources2.background;
+            this.BackgroundImage = App.Resources.background;
             base.ClientSize = new System.Drawing.Size(594, 392);
             base.Controls.Add(this.border_panel);
             base.Controls.Add(this.title_label);

@@ -152,7 +152,7 @@ namespace ElviRen
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(EmbeddedDataReader.ReadSingle(3976), EmbeddedDataReader.ReadSingle(3980));
             this.AutoScaleMode = (System.Windows.Forms.AutoScaleMode)EmbeddedDataReader.ReadInt32(3984);
-            this.BackgroundImage = Resources2.background;
+            this.BackgroundImage = Resources.background;
             this.ClientSize = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(3988), EmbeddedDataReader.ReadInt32(3992));
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);

@@ -723,7 +723,7 @@ namespace ElviRen
 			this.manualInstallationLinkLabel.BackColor = System.Drawing.Color.Transparent;
 			this.manualInstallationLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(4740), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(4744), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(4748), (byte)EmbeddedDataReader.ReadInt32(4752));
 			this.manualInstallationLinkLabel.ForeColor = System.Drawing.SystemColors.Window;
-			this.manualInstallationLinkLabel.Image = Resources2.DatabaseSetup;
+			this.manualInstallationLinkLabel.Image = Resources.DatabaseSetup;
 			this.manualInstallationLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(4756);
 			this.manualInstallationLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(4760);
 			this.manualInstallationLinkLabel.LinkColor = System.Drawing.Color.White;
@@ -744,7 +744,7 @@ namespace ElviRen
 			this.restoreLinkLabel.BackColor = System.Drawing.Color.Transparent;
 			this.restoreLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(4816), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(4820), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(4824), (byte)EmbeddedDataReader.ReadInt32(4828));
 			this.restoreLinkLabel.ForeColor = System.Drawing.Color.Transparent;
-			this.restoreLinkLabel.Image = Resources2.Backup;
+			this.restoreLinkLabel.Image = Resources.Backup;
 			this.restoreLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(4832);
 			this.restoreLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(4836);
 			this.restoreLinkLabel.LinkColor = System.Drawing.Color.White;
@@ -764,7 +764,7 @@ namespace ElviRen
 			this.setupDatabaseLinkLabel.BackColor = System.Drawing.Color.Transparent;
 			this.setupDatabaseLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(4888), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(4892), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(4896), (byte)EmbeddedDataReader.ReadInt32(4900));
 			this.setupDatabaseLinkLabel.ForeColor = System.Drawing.Color.Transparent;
-			this.setupDatabaseLinkLabel.Image = Resources2.Restore;
+			this.setupDatabaseLinkLabel.Image = Resources.Restore;
 			this.setupDatabaseLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(4904);
 			this.setupDatabaseLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(4908);
 			this.setupDatabaseLinkLabel.LinkColor = System.Drawing.Color.White;
@@ -784,7 +784,7 @@ namespace ElviRen
 			this.updateLinkLabel.BackColor = System.Drawing.Color.Transparent;
 			this.updateLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(4960), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(4964), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(4968), (byte)EmbeddedDataReader.ReadInt32(4972));
 			this.updateLinkLabel.ForeColor = System.Drawing.Color.Transparent;
-			this.updateLinkLabel.Image = Resources2.Update;
+			this.updateLinkLabel.Image = Resources.Update;
 			this.updateLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(4976);
 			this.updateLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(4980);
 			this.updateLinkLabel.LinkColor = System.Drawing.Color.White;
@@ -803,7 +803,7 @@ namespace ElviRen
 			// 
 			this.autoInstallationLinkLabel.BackColor = System.Drawing.Color.Transparent;
 			this.autoInstallationLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(5032), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(5036), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(5040), (byte)EmbeddedDataReader.ReadInt32(5044));
-			this.autoInstallationLinkLabel.Image = Resources2.SetupDatabase;
+			this.autoInstallationLinkLabel.Image = Resources.SetupDatabase;
 			this.autoInstallationLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5048);
 			this.autoInstallationLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(5052);
 			this.autoInstallationLinkLabel.LinkColor = System.Drawing.Color.White;
@@ -846,7 +846,7 @@ namespace ElviRen
 			this.downloadLinkLabel.BackColor = System.Drawing.Color.Transparent;
 			this.downloadLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(5176), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(5180), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(5184), (byte)EmbeddedDataReader.ReadInt32(5188));
 			this.downloadLinkLabel.ForeColor = System.Drawing.Color.Transparent;
-			this.downloadLinkLabel.Image = Resources2.archive_48x48;
+			this.downloadLinkLabel.Image = Resources.archive_48x48;
 			this.downloadLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5192);
 			this.downloadLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(5196);
 			this.downloadLinkLabel.LinkColor = System.Drawing.Color.White;
@@ -866,7 +866,7 @@ namespace ElviRen
 			this.refreshLinkLabel.BackColor = System.Drawing.Color.Transparent;
 			this.refreshLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(5248), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(5252), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(5256), (byte)EmbeddedDataReader.ReadInt32(5260));
 			this.refreshLinkLabel.ForeColor = System.Drawing.Color.Transparent;
-			this.refreshLinkLabel.Image = Resources2.Setup;
+			this.refreshLinkLabel.Image = Resources.Setup;
 			this.refreshLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5264);
 			this.refreshLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(5268);
 			this.refreshLinkLabel.LinkColor = System.Drawing.Color.White;
@@ -903,7 +903,7 @@ namespace ElviRen
 			// updatePage
 			// 
 			this.updatePage.BackColor = System.Drawing.Color.DeepPink;
-			this.updatePage.BackgroundImage = Resources2.Wall;
+			this.updatePage.BackgroundImage = Resources.Wall;
 			this.updatePage.BorderStyle = (System.Windows.Forms.BorderStyle)EmbeddedDataReader.ReadInt32(5388);
 			this.updatePage.Controls.Add(this.actionLinkLabel);
 			this.updatePage.Controls.Add(this.manualInstallationLinkLabel);
@@ -921,7 +921,7 @@ namespace ElviRen
 			this.actionLinkLabel.BackColor = System.Drawing.Color.Transparent;
 			this.actionLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(5420), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(5424), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(5428), (byte)EmbeddedDataReader.ReadInt32(5432));
 			this.actionLinkLabel.ForeColor = System.Drawing.Color.Transparent;
-			this.actionLinkLabel.Image = Resources2.Setup;
+			this.actionLinkLabel.Image = Resources.Setup;
 			this.actionLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5436);
 			this.actionLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(5440);
 			this.actionLinkLabel.LinkColor = System.Drawing.Color.White;
@@ -941,7 +941,7 @@ namespace ElviRen
 			// manualInstallPage
 			// 
 			this.manualInstallPage.BackColor = System.Drawing.Color.LightSteelBlue;
-			this.manualInstallPage.BackgroundImage = Resources2.Wall;
+			this.manualInstallPage.BackgroundImage = Resources.Wall;
 			this.manualInstallPage.BorderStyle = (System.Windows.Forms.BorderStyle)EmbeddedDataReader.ReadInt32(5500);
 			this.manualInstallPage.Controls.Add(this.usernameLabel);
 			this.manualInstallPage.Controls.Add(this.nameLabel);
@@ -982,7 +982,7 @@ namespace ElviRen
 			this.backupLinkLabel.BackColor = System.Drawing.Color.Transparent;
 			this.backupLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(5576), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(5580), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(5584), (byte)EmbeddedDataReader.ReadInt32(5588));
 			this.backupLinkLabel.ForeColor = System.Drawing.Color.Transparent;
-			this.backupLinkLabel.Image = Resources2.Backup;
+			this.backupLinkLabel.Image = Resources.Backup;
 			this.backupLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5592);
 			this.backupLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(5596);
 			this.backupLinkLabel.LinkColor = System.Drawing.Color.White;
@@ -1000,7 +1000,7 @@ namespace ElviRen
 			// autoInstallPage
 			// 
 			this.autoInstallPage.BackColor = System.Drawing.Color.AliceBlue;
-			this.autoInstallPage.BackgroundImage = Resources2.Wall;
+			this.autoInstallPage.BackgroundImage = Resources.Wall;
 			this.autoInstallPage.BorderStyle = (System.Windows.Forms.BorderStyle)EmbeddedDataReader.ReadInt32(5648);
 			this.autoInstallPage.Controls.Add(this.updateLinkLabel);
 			this.autoInstallPage.Controls.Add(this.downloadLinkLabel);
@@ -1015,7 +1015,7 @@ namespace ElviRen
 			// restorePage
 			// 
 			this.restorePage.BackColor = System.Drawing.Color.AliceBlue;
-			this.restorePage.BackgroundImage = Resources2.Wall;
+			this.restorePage.BackgroundImage = Resources.Wall;
 			this.restorePage.BorderStyle = (System.Windows.Forms.BorderStyle)EmbeddedDataReader.ReadInt32(5676);
 			this.restorePage.Controls.Add(this.registryLinkLabel);
 			this.restorePage.Controls.Add(this.autoInstallationLinkLabel);
@@ -1032,7 +1032,7 @@ namespace ElviRen
 			this.registryLinkLabel.BackColor = System.Drawing.Color.Transparent;
 			this.registryLinkLabel.Enabled = EmbeddedDataReader.ReadInt32(5704) != 0;
 			this.registryLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(5708), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(5712), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(5716), (byte)EmbeddedDataReader.ReadInt32(5720));
-			this.registryLinkLabel.Image = Resources2.SetupDatabase;
+			this.registryLinkLabel.Image = Resources.SetupDatabase;
 			this.registryLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5724);
 			this.registryLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(5728);
 			this.registryLinkLabel.LinkColor = System.Drawing.Color.White;

@@ -197,7 +197,7 @@ namespace ElviRen
 			// ManageServiceForm
 			this.AutoScaleDimensions = new SizeF(6F, 13F);
 			this.AutoScaleMode = AutoScaleMode.Font;
-			this.BackgroundImage = Resources2.background;
+			this.BackgroundImage = Resources.background;
 			this.ClientSize = new Size(496, 358);
 			this.Controls.Add(this.panel3);
 			this.Controls.Add(this.nextlbl);

@@ -125,7 +125,7 @@ namespace ElviRen {
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            BackgroundImage = App.Resources2.background;
+            BackgroundImage = App.Resources.background;
             BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             CancelButton = cancel_button;
             ClientSize = new System.Drawing.Size(453, 163);

@@ -175,7 +175,7 @@ namespace ElviRen
 			// ReplaceOrManageForm
 			this.AutoScaleDimensions = new SizeF(6F, 13F);
 			this.AutoScaleMode = AutoScaleMode.Font;
-			this.BackgroundImage = Resources2.background;
+			this.BackgroundImage = Resources.background;
 			this.ClientSize = new Size(496, 358);
 			this.Controls.Add(this.panel3);
 			this.Controls.Add(this.nextlbl);

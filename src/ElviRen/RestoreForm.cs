@@ -183,7 +183,7 @@ namespace ElviRen
             openFileDialog1.Filter = "Backup Files (*.bak)|*.bak";
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            BackgroundImage = App.Resources2.Restore2;
+            BackgroundImage = App.Resources.Restore2;
             ClientSize = new System.Drawing.Size(282, 114);
             Controls.Add(okButton);
             Controls.Add(cancelButton);

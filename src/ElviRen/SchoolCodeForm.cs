@@ -120,7 +120,7 @@ namespace ElviRen
             base.AcceptButton = this.okbutt;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            this.BackgroundImage = Resources2.background;
+            this.BackgroundImage = Resources.background;
             this.BackgroundImageLayout = ImageLayout.Stretch;
             base.CancelButton = this.cancelbutt;
             base.ClientSize = new Size(0xd2, 0x61);

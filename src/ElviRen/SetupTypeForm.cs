@@ -280,7 +280,7 @@ namespace ElviRen
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(EmbeddedDataReader.ReadSingle(12136), EmbeddedDataReader.ReadSingle(12140));
 			this.AutoScaleMode = (System.Windows.Forms.AutoScaleMode)EmbeddedDataReader.ReadInt32(12144);
-			this.BackgroundImage = Resources2.background;
+			this.BackgroundImage = Resources.background;
 			this.ClientSize = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(12148), EmbeddedDataReader.ReadInt32(12152));
 			this.Controls.Add(this.pnlBody);
 			this.Controls.Add(this.lblTitle);

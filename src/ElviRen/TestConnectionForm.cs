@@ -216,7 +216,7 @@ namespace ElviRen
 			// 
 			this.AutoScaleDimensions = new SizeF(EmbeddedDataReader.ReadSingle(10900), EmbeddedDataReader.ReadSingle(10904));
 			this.AutoScaleMode = (AutoScaleMode)EmbeddedDataReader.ReadInt32(10908);
-			this.BackgroundImage = Resources2.background;
+			this.BackgroundImage = Resources.background;
 			this.ClientSize = new Size(EmbeddedDataReader.ReadInt32(10912), EmbeddedDataReader.ReadInt32(10916));
 			this.Controls.Add(pPanel);
 			this.Controls.Add(labelTitle);

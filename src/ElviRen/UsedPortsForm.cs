@@ -92,7 +92,7 @@ namespace ElviRen
 
             AutoScaleDimensions = new SizeF(App.EmbeddedDataReader.ReadSingle(12992), App.EmbeddedDataReader.ReadSingle(12996));
             AutoScaleMode = (AutoScaleMode)App.EmbeddedDataReader.ReadInt32(13000);
-            BackgroundImage = App.Resources2.background;
+            BackgroundImage = App.Resources.background;
             CancelButton = closeButton;
             ClientSize = new Size(App.EmbeddedDataReader.ReadInt32(13004), App.EmbeddedDataReader.ReadInt32(13008));
             Controls.Add(closeButton);

@@ -5,7 +5,7 @@ namespace App
 	/// </summary>
 	[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
 	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
-	internal class Resources2 {
+	internal class Resources {
 		
 		/// <summary>
 		/// Created lazily on first use without locking. Two threads may each build one, and both
@@ -22,7 +22,7 @@ namespace App
 		/// <summary>
 		/// All members are static, so reading resources needs no instance.
 		/// </summary>
-		internal Resources2() {
+		internal Resources() {
 		}
 		
 		[global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -31,7 +31,7 @@ namespace App
 				if (object.ReferenceEquals(resourceMan, null)) {
 					// The base name must match the embedded resource's manifest name, which
 					// differs from this class's namespace. Renaming App does not change it.
-					global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ElviRen.Properties.Resources", typeof(Resources2).Assembly);
+					global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ElviRen.Properties.Resources", typeof(Resources).Assembly);
 					resourceMan = temp;
 				}
 				return resourceMan;
