@@ -7,9 +7,9 @@ namespace ElviRen
 {
 	public class CreateOrAttachForm : Form, IWizardForm 
 	{
-		private System.Windows.Forms.Button btnTerminate;
-		private System.Windows.Forms.Button btnRetry;
+		private System.Windows.Forms.Button btnCancel;
 		private System.Windows.Forms.Button btnBack;
+		private System.Windows.Forms.Button btnNext;
 		
 		/// <summary>
 		/// Stays as is if neither radio button is checked.
@@ -45,9 +45,9 @@ namespace ElviRen
 		{
 			get { return _nextstate; }
 		}
-		void AttachBtnClick(object sender,EventArgs e)
+		void btnNext_Click(object sender,EventArgs e)
 		{
-			// Runs from btnBack's Click. Pushed whichever option is picked, so a later Pop from
+			// Runs from btnNext's Click. Pushed whichever option is picked, so a later Pop from
 			// Steps returns CreateDatabase.
 			WizardDriver.Steps.Push(WizardStates.CreateDatabase);
 			if(rbnAttach.Checked==true)
@@ -57,9 +57,9 @@ namespace ElviRen
 			DialogResult = DialogResult.OK;
 		}
 		
-		void BackSortClick(object sender,EventArgs e)
+		void btnBack_Click(object sender,EventArgs e)
 		{
-			// Both this and btnTerminate end in Cancel; only _nextstate, taken from Steps, tells
+			// Both this and btnCancel end in Cancel; only _nextstate, taken from Steps, tells
 			// going back from cancelling.
 			_nextstate = (WizardStates) WizardDriver.Steps.Pop();
 			DialogResult = DialogResult.Cancel;
@@ -82,9 +82,9 @@ namespace ElviRen
 
 		private void InitializeComponent()
 		{
-			this.btnTerminate = new System.Windows.Forms.Button();
-			this.btnRetry = new System.Windows.Forms.Button();
+			this.btnCancel = new System.Windows.Forms.Button();
 			this.btnBack = new System.Windows.Forms.Button();
+			this.btnNext = new System.Windows.Forms.Button();
 			this.rbnAttach = new System.Windows.Forms.RadioButton();
 			this.rbnNew = new System.Windows.Forms.RadioButton();
 			this.HeadPanel = new System.Windows.Forms.Panel();
@@ -93,38 +93,38 @@ namespace ElviRen
 			this.BorderPanel.SuspendLayout();
 			this.SuspendLayout();
 			// 
-			// btnTerminate
+			// btnCancel
 			// 
-			this.btnTerminate.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btnTerminate.Location = new System.Drawing.Point(12, 302);
-			this.btnTerminate.Name = App.StringResources.ReadString(463);
-			this.btnTerminate.Size = new System.Drawing.Size(75, 23);
-			this.btnTerminate.TabIndex = 0;
-			this.btnTerminate.Text = App.StringResources.ReadString(482);
-			this.btnTerminate.UseCompatibleTextRendering = true;
-			this.btnTerminate.UseVisualStyleBackColor = true;
-			// 
-			// btnRetry
-			// 
-			this.btnRetry.Location = new System.Drawing.Point(312, 302);
-			this.btnRetry.Name = App.StringResources.ReadString(882);
-			this.btnRetry.Size = new System.Drawing.Size(75, 23);
-			this.btnRetry.TabIndex = 1;
-			this.btnRetry.Text = App.StringResources.ReadString(897);
-			this.btnRetry.UseCompatibleTextRendering = true;
-			this.btnRetry.UseVisualStyleBackColor = true;
-			this.btnRetry.Click += new System.EventHandler(this.BackSortClick);
+			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.btnCancel.Location = new System.Drawing.Point(12, 302);
+			this.btnCancel.Name = App.StringResources.ReadString(463);
+			this.btnCancel.Size = new System.Drawing.Size(75, 23);
+			this.btnCancel.TabIndex = 0;
+			this.btnCancel.Text = App.StringResources.ReadString(482);
+			this.btnCancel.UseCompatibleTextRendering = true;
+			this.btnCancel.UseVisualStyleBackColor = true;
 			// 
 			// btnBack
 			// 
-			this.btnBack.Location = new System.Drawing.Point(393, 302);
-			this.btnBack.Name = App.StringResources.ReadString(910);
+			this.btnBack.Location = new System.Drawing.Point(312, 302);
+			this.btnBack.Name = App.StringResources.ReadString(882);
 			this.btnBack.Size = new System.Drawing.Size(75, 23);
-			this.btnBack.TabIndex = 2;
-			this.btnBack.Text = App.StringResources.ReadString(925);
+			this.btnBack.TabIndex = 1;
+			this.btnBack.Text = App.StringResources.ReadString(897);
 			this.btnBack.UseCompatibleTextRendering = true;
 			this.btnBack.UseVisualStyleBackColor = true;
-			this.btnBack.Click += new System.EventHandler(this.AttachBtnClick);
+			this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
+			// 
+			// btnNext
+			// 
+			this.btnNext.Location = new System.Drawing.Point(393, 302);
+			this.btnNext.Name = App.StringResources.ReadString(910);
+			this.btnNext.Size = new System.Drawing.Size(75, 23);
+			this.btnNext.TabIndex = 2;
+			this.btnNext.Text = App.StringResources.ReadString(925);
+			this.btnNext.UseCompatibleTextRendering = true;
+			this.btnNext.UseVisualStyleBackColor = true;
+			this.btnNext.Click += new System.EventHandler(this.btnNext_Click);
 			// 
 			// rbnAttach
 			// 
@@ -193,9 +193,9 @@ namespace ElviRen
 			this.Controls.Add(this.BorderPanel);
 			this.Controls.Add(this.lbInstall);
 			this.Controls.Add(this.HeadPanel);
-			this.Controls.Add(this.btnTerminate);
-			this.Controls.Add(this.btnRetry);
+			this.Controls.Add(this.btnCancel);
 			this.Controls.Add(this.btnBack);
+			this.Controls.Add(this.btnNext);
 			this.Font = new System.Drawing.Font(App.StringResources.ReadString(638), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;

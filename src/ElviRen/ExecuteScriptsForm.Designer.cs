@@ -18,8 +18,8 @@ namespace ElviRen
             this.lblProgress = new System.Windows.Forms.Label();
             this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
             this.btnCancel = new System.Windows.Forms.Button();
-            this.btnNext = new System.Windows.Forms.Button();
             this.btnBack = new System.Windows.Forms.Button();
+            this.btnNext = new System.Windows.Forms.Button();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.label2 = new System.Windows.Forms.Label();
             this.pnlBody.SuspendLayout();
@@ -108,29 +108,29 @@ namespace ElviRen
             this.btnCancel.UseVisualStyleBackColor = EmbeddedDataReader.ReadInt32(3856) != 0;
             this.btnCancel.Visible = EmbeddedDataReader.ReadInt32(3860) != 0;
             // 
-            // btnNext
-            // 
-            this.btnNext.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(3864), EmbeddedDataReader.ReadInt32(3868));
-            this.btnNext.Name = StringResources.ReadString(882);
-            this.btnNext.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(3872), EmbeddedDataReader.ReadInt32(3876));
-            this.btnNext.TabIndex = EmbeddedDataReader.ReadInt32(3880);
-            this.btnNext.Text = StringResources.ReadString(897);
-            this.btnNext.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(3884) != 0;
-            this.btnNext.UseVisualStyleBackColor = EmbeddedDataReader.ReadInt32(3888) != 0;
-            this.btnNext.Visible = EmbeddedDataReader.ReadInt32(3892) != 0;
-            this.btnNext.Click += new System.EventHandler(this.btnCancel_Click);
-            // 
             // btnBack
             // 
-            this.btnBack.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(3896), EmbeddedDataReader.ReadInt32(3900));
-            this.btnBack.Name = StringResources.ReadString(910);
-            this.btnBack.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(3904), EmbeddedDataReader.ReadInt32(3908));
-            this.btnBack.TabIndex = EmbeddedDataReader.ReadInt32(3912);
-            this.btnBack.Text = StringResources.ReadString(925);
-            this.btnBack.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(3916) != 0;
-            this.btnBack.UseVisualStyleBackColor = EmbeddedDataReader.ReadInt32(3920) != 0;
-            this.btnBack.Visible = EmbeddedDataReader.ReadInt32(3924) != 0;
+            this.btnBack.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(3864), EmbeddedDataReader.ReadInt32(3868));
+            this.btnBack.Name = StringResources.ReadString(882);
+            this.btnBack.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(3872), EmbeddedDataReader.ReadInt32(3876));
+            this.btnBack.TabIndex = EmbeddedDataReader.ReadInt32(3880);
+            this.btnBack.Text = StringResources.ReadString(897);
+            this.btnBack.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(3884) != 0;
+            this.btnBack.UseVisualStyleBackColor = EmbeddedDataReader.ReadInt32(3888) != 0;
+            this.btnBack.Visible = EmbeddedDataReader.ReadInt32(3892) != 0;
             this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
+            // 
+            // btnNext
+            // 
+            this.btnNext.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(3896), EmbeddedDataReader.ReadInt32(3900));
+            this.btnNext.Name = StringResources.ReadString(910);
+            this.btnNext.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(3904), EmbeddedDataReader.ReadInt32(3908));
+            this.btnNext.TabIndex = EmbeddedDataReader.ReadInt32(3912);
+            this.btnNext.Text = StringResources.ReadString(925);
+            this.btnNext.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(3916) != 0;
+            this.btnNext.UseVisualStyleBackColor = EmbeddedDataReader.ReadInt32(3920) != 0;
+            this.btnNext.Visible = EmbeddedDataReader.ReadInt32(3924) != 0;
+            this.btnNext.Click += new System.EventHandler(this.btnNext_Click);
             // 
             // timer1
             // 
@@ -160,8 +160,8 @@ namespace ElviRen
             this.Controls.Add(this.pnlHeader);
             this.Controls.Add(this.pnlBody);
             this.Controls.Add(this.btnCancel);
-            this.Controls.Add(this.btnNext);
             this.Controls.Add(this.btnBack);
+            this.Controls.Add(this.btnNext);
             this.Font = new System.Drawing.Font(StringResources.ReadString(638), EmbeddedDataReader.ReadSingle(3996), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(4000), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(4004), (byte)EmbeddedDataReader.ReadInt32(4008));
             this.FormBorderStyle = (System.Windows.Forms.FormBorderStyle)EmbeddedDataReader.ReadInt32(4012);
             this.MaximizeBox = EmbeddedDataReader.ReadInt32(4016) != 0;
@@ -185,8 +185,8 @@ namespace ElviRen
         private System.Windows.Forms.Label lblProgress;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
         private System.Windows.Forms.Button btnCancel;
-        private System.Windows.Forms.Button btnNext;
         private System.Windows.Forms.Button btnBack;
+        private System.Windows.Forms.Button btnNext;
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.Label label2;
     }

@@ -47,7 +47,7 @@ namespace ElviRen
 
         #endregion
 
-        private void btnBack_Click(object sender, EventArgs e)
+        private void btnNext_Click(object sender, EventArgs e)
         {
             // Pushes this step so that a later Pop can come back here.
             WizardDriver.Steps.Push(WizardStates.CreateTables);
@@ -442,10 +442,10 @@ namespace ElviRen
         }
 
         /// <summary>
-        /// Also handles btnNext's click. Returns to the step on top of WizardDriver.Steps.
+        /// Returns to the step on top of WizardDriver.Steps.
         /// DialogResult OK closes the dialog so the driver reads NextState.
         /// </summary>
-        private void btnCancel_Click(object sender, EventArgs e)
+        private void btnBack_Click(object sender, EventArgs e)
         {
             nextState = (WizardStates)WizardDriver.Steps.Pop();
             this.DialogResult = DialogResult.OK;
@@ -493,7 +493,7 @@ namespace ElviRen
             }
 
             //disable buttons
-            btnBack.Visible = WizardDriver.CreateDB;
+            btnNext.Visible = WizardDriver.CreateDB;
             btnCancel.Visible = WizardDriver.CreateDB;
         }
 
