@@ -24,24 +24,24 @@ namespace ElviRen
 		
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.LinkLabel manualInstallationLinkLabel;
+		private System.Windows.Forms.LinkLabel backupLinkLabel;
 		private System.Windows.Forms.LinkLabel restoreLinkLabel;
-		private System.Windows.Forms.LinkLabel setupDatabaseLinkLabel;
 		private System.Windows.Forms.LinkLabel updateLinkLabel;
-		private System.Windows.Forms.LinkLabel autoInstallationLinkLabel;
+		private System.Windows.Forms.LinkLabel databaseFolderLinkLabel;
 		private System.Windows.Forms.Label schoolNameLabel;
 		private System.Windows.Forms.Label curUserLabel;
-		private System.Windows.Forms.LinkLabel downloadLinkLabel;
-		private System.Windows.Forms.LinkLabel refreshLinkLabel;
+		private System.Windows.Forms.LinkLabel archiveLinkLabel;
+		private System.Windows.Forms.LinkLabel extractLinkLabel;
 		private System.Windows.Forms.TabControl mainTabControl;
+		private System.Windows.Forms.TabPage installPage;
+		private System.Windows.Forms.TabPage backupPage;
 		private System.Windows.Forms.TabPage updatePage;
-		private System.Windows.Forms.TabPage manualInstallPage;
-		private System.Windows.Forms.TabPage autoInstallPage;
-		private System.Windows.Forms.TabPage restorePage;
+		private System.Windows.Forms.TabPage databasePage;
 		private System.Windows.Forms.LinkLabel actionLinkLabel;
-		private System.Windows.Forms.Label usernameLabel;
+		private System.Windows.Forms.Label databaseFolderLabel;
 		private System.Windows.Forms.Label nameLabel;
-		private System.Windows.Forms.LinkLabel backupLinkLabel;
-		private System.Windows.Forms.LinkLabel registryLinkLabel;
+		private System.Windows.Forms.LinkLabel filePathLinkLabel;
+		private System.Windows.Forms.LinkLabel refreshLinkLabel;
 		
 		public MainForm()
 		{
@@ -66,7 +66,7 @@ namespace ElviRen
 				}
 				WizardDriver.SetRegistry("DatabaseName",curDB);
 			}
-			usernameLabel.Text = curDB;
+			databaseFolderLabel.Text = curDB;
 		}
 		
 		/// <summary>
@@ -110,7 +110,7 @@ namespace ElviRen
 		/// The main form is hidden while the modal work runs and shown again afterwards, even when
 		/// an exception was reported.
 		/// </summary>
-		private void mainFormLinkLabelLinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void manualInstallationLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			this.Visible = false;
 			
@@ -209,7 +209,7 @@ namespace ElviRen
 			this.BringToFront();
 		}
 		
-		private void manageDatabaseServices_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void databaseFolderLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			string txt = WizardDriver.GetRegistry();
 			if (txt=="") return;
@@ -234,7 +234,7 @@ namespace ElviRen
 			this.Visible = true;
 			this.BringToFront();
 		}
-		private void actionLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void archiveLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			string txt = "";
 			
@@ -556,18 +556,18 @@ namespace ElviRen
 		{
 			actionLinkLabel.Visible = Setad;
 		}
-		private void Test_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void filePathLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			GetFilePathForm test = new GetFilePathForm();
-			DialogResult rslt = test.ShowDialog();
-			test.Dispose();
+			GetFilePathForm form = new GetFilePathForm();
+			form.ShowDialog();
+			form.Dispose();
 		}
 		
 		/// <summary>
 		/// This is the same flow as manageDatabaseLinkLabel_LinkClicked and is the handler for
 		/// actionLinkLabel. Keep the two in step when editing either.
 		/// </summary>
-		private void manageDatabaseLinkLabel2_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void actionLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			this.Visible = false;
 			
@@ -684,38 +684,32 @@ namespace ElviRen
 		}
 
 		#region Windows Form Designer generated code
-		/// <summary>
-		/// Click handlers do not follow control names. restoreLinkLabel runs the backup handler,
-		/// setupDatabaseLinkLabel runs restore, downloadLinkLabel runs actionLinkLabel_LinkClicked,
-		/// refreshLinkLabel runs extract, backupLinkLabel runs Test and registryLinkLabel runs
-		/// refresh.
-		/// </summary>
 		private void InitializeComponent()
 		{
 			this.manualInstallationLinkLabel = new System.Windows.Forms.LinkLabel();
+			this.backupLinkLabel = new System.Windows.Forms.LinkLabel();
 			this.restoreLinkLabel = new System.Windows.Forms.LinkLabel();
-			this.setupDatabaseLinkLabel = new System.Windows.Forms.LinkLabel();
 			this.updateLinkLabel = new System.Windows.Forms.LinkLabel();
-			this.autoInstallationLinkLabel = new System.Windows.Forms.LinkLabel();
+			this.databaseFolderLinkLabel = new System.Windows.Forms.LinkLabel();
 			this.schoolNameLabel = new System.Windows.Forms.Label();
 			this.curUserLabel = new System.Windows.Forms.Label();
-			this.downloadLinkLabel = new System.Windows.Forms.LinkLabel();
-			this.refreshLinkLabel = new System.Windows.Forms.LinkLabel();
+			this.archiveLinkLabel = new System.Windows.Forms.LinkLabel();
+			this.extractLinkLabel = new System.Windows.Forms.LinkLabel();
 			this.mainTabControl = new System.Windows.Forms.TabControl();
-			this.updatePage = new System.Windows.Forms.TabPage();
+			this.installPage = new System.Windows.Forms.TabPage();
 			this.actionLinkLabel = new System.Windows.Forms.LinkLabel();
-			this.manualInstallPage = new System.Windows.Forms.TabPage();
-			this.usernameLabel = new System.Windows.Forms.Label();
+			this.backupPage = new System.Windows.Forms.TabPage();
+			this.databaseFolderLabel = new System.Windows.Forms.Label();
 			this.nameLabel = new System.Windows.Forms.Label();
-			this.backupLinkLabel = new System.Windows.Forms.LinkLabel();
-			this.autoInstallPage = new System.Windows.Forms.TabPage();
-			this.restorePage = new System.Windows.Forms.TabPage();
-			this.registryLinkLabel = new System.Windows.Forms.LinkLabel();
+			this.filePathLinkLabel = new System.Windows.Forms.LinkLabel();
+			this.updatePage = new System.Windows.Forms.TabPage();
+			this.databasePage = new System.Windows.Forms.TabPage();
+			this.refreshLinkLabel = new System.Windows.Forms.LinkLabel();
 			this.mainTabControl.SuspendLayout();
+			this.installPage.SuspendLayout();
+			this.backupPage.SuspendLayout();
 			this.updatePage.SuspendLayout();
-			this.manualInstallPage.SuspendLayout();
-			this.autoInstallPage.SuspendLayout();
-			this.restorePage.SuspendLayout();
+			this.databasePage.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// manualInstallationLinkLabel
@@ -737,47 +731,47 @@ namespace ElviRen
 			this.manualInstallationLinkLabel.Text = StringResources.ReadString(6854);
 			this.manualInstallationLinkLabel.TextAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(4808);
 			this.manualInstallationLinkLabel.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(4812) != 0;
-			this.manualInstallationLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.mainFormLinkLabelLinkClicked);
+			this.manualInstallationLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.manualInstallationLinkLabel_LinkClicked);
+			// 
+			// backupLinkLabel
+			// 
+			this.backupLinkLabel.BackColor = System.Drawing.Color.Transparent;
+			this.backupLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(4816), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(4820), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(4824), (byte)EmbeddedDataReader.ReadInt32(4828));
+			this.backupLinkLabel.ForeColor = System.Drawing.Color.Transparent;
+			this.backupLinkLabel.Image = Resources.Backup;
+			this.backupLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(4832);
+			this.backupLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(4836);
+			this.backupLinkLabel.LinkColor = System.Drawing.Color.White;
+			this.backupLinkLabel.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(4840), EmbeddedDataReader.ReadInt32(4844));
+			this.backupLinkLabel.Name = StringResources.ReadString(6953);
+			this.backupLinkLabel.Padding = new System.Windows.Forms.Padding(EmbeddedDataReader.ReadInt32(4848), EmbeddedDataReader.ReadInt32(4852), EmbeddedDataReader.ReadInt32(4856), EmbeddedDataReader.ReadInt32(4860));
+			this.backupLinkLabel.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(4864), EmbeddedDataReader.ReadInt32(4868));
+			this.backupLinkLabel.TabIndex = EmbeddedDataReader.ReadInt32(4872);
+			this.backupLinkLabel.TabStop = EmbeddedDataReader.ReadInt32(4876) != 0;
+			this.backupLinkLabel.Text = StringResources.ReadString(6974);
+			this.backupLinkLabel.TextAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(4880);
+			this.backupLinkLabel.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(4884) != 0;
+			this.backupLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.backupLinkLabel_LinkClicked);
 			// 
 			// restoreLinkLabel
 			// 
 			this.restoreLinkLabel.BackColor = System.Drawing.Color.Transparent;
-			this.restoreLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(4816), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(4820), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(4824), (byte)EmbeddedDataReader.ReadInt32(4828));
+			this.restoreLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(4888), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(4892), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(4896), (byte)EmbeddedDataReader.ReadInt32(4900));
 			this.restoreLinkLabel.ForeColor = System.Drawing.Color.Transparent;
-			this.restoreLinkLabel.Image = Resources.Backup;
-			this.restoreLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(4832);
-			this.restoreLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(4836);
+			this.restoreLinkLabel.Image = Resources.Restore;
+			this.restoreLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(4904);
+			this.restoreLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(4908);
 			this.restoreLinkLabel.LinkColor = System.Drawing.Color.White;
-			this.restoreLinkLabel.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(4840), EmbeddedDataReader.ReadInt32(4844));
-			this.restoreLinkLabel.Name = StringResources.ReadString(6953);
-			this.restoreLinkLabel.Padding = new System.Windows.Forms.Padding(EmbeddedDataReader.ReadInt32(4848), EmbeddedDataReader.ReadInt32(4852), EmbeddedDataReader.ReadInt32(4856), EmbeddedDataReader.ReadInt32(4860));
-			this.restoreLinkLabel.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(4864), EmbeddedDataReader.ReadInt32(4868));
-			this.restoreLinkLabel.TabIndex = EmbeddedDataReader.ReadInt32(4872);
-			this.restoreLinkLabel.TabStop = EmbeddedDataReader.ReadInt32(4876) != 0;
-			this.restoreLinkLabel.Text = StringResources.ReadString(6974);
-			this.restoreLinkLabel.TextAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(4880);
-			this.restoreLinkLabel.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(4884) != 0;
-			this.restoreLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.backupLinkLabel_LinkClicked);
-			// 
-			// setupDatabaseLinkLabel
-			// 
-			this.setupDatabaseLinkLabel.BackColor = System.Drawing.Color.Transparent;
-			this.setupDatabaseLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(4888), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(4892), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(4896), (byte)EmbeddedDataReader.ReadInt32(4900));
-			this.setupDatabaseLinkLabel.ForeColor = System.Drawing.Color.Transparent;
-			this.setupDatabaseLinkLabel.Image = Resources.Restore;
-			this.setupDatabaseLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(4904);
-			this.setupDatabaseLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(4908);
-			this.setupDatabaseLinkLabel.LinkColor = System.Drawing.Color.White;
-			this.setupDatabaseLinkLabel.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(4912), EmbeddedDataReader.ReadInt32(4916));
-			this.setupDatabaseLinkLabel.Name = StringResources.ReadString(7071);
-			this.setupDatabaseLinkLabel.Padding = new System.Windows.Forms.Padding(EmbeddedDataReader.ReadInt32(4920), EmbeddedDataReader.ReadInt32(4924), EmbeddedDataReader.ReadInt32(4928), EmbeddedDataReader.ReadInt32(4932));
-			this.setupDatabaseLinkLabel.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(4936), EmbeddedDataReader.ReadInt32(4940));
-			this.setupDatabaseLinkLabel.TabIndex = EmbeddedDataReader.ReadInt32(4944);
-			this.setupDatabaseLinkLabel.TabStop = EmbeddedDataReader.ReadInt32(4948) != 0;
-			this.setupDatabaseLinkLabel.Text = StringResources.ReadString(7092);
-			this.setupDatabaseLinkLabel.TextAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(4952);
-			this.setupDatabaseLinkLabel.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(4956) != 0;
-			this.setupDatabaseLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.restoreLinkLabel_LinkClicked);
+			this.restoreLinkLabel.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(4912), EmbeddedDataReader.ReadInt32(4916));
+			this.restoreLinkLabel.Name = StringResources.ReadString(7071);
+			this.restoreLinkLabel.Padding = new System.Windows.Forms.Padding(EmbeddedDataReader.ReadInt32(4920), EmbeddedDataReader.ReadInt32(4924), EmbeddedDataReader.ReadInt32(4928), EmbeddedDataReader.ReadInt32(4932));
+			this.restoreLinkLabel.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(4936), EmbeddedDataReader.ReadInt32(4940));
+			this.restoreLinkLabel.TabIndex = EmbeddedDataReader.ReadInt32(4944);
+			this.restoreLinkLabel.TabStop = EmbeddedDataReader.ReadInt32(4948) != 0;
+			this.restoreLinkLabel.Text = StringResources.ReadString(7092);
+			this.restoreLinkLabel.TextAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(4952);
+			this.restoreLinkLabel.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(4956) != 0;
+			this.restoreLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.restoreLinkLabel_LinkClicked);
 			// 
 			// updateLinkLabel
 			// 
@@ -799,24 +793,24 @@ namespace ElviRen
 			this.updateLinkLabel.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(5028) != 0;
 			this.updateLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.updateLinkLabel_LinkClicked);
 			// 
-			// autoInstallationLinkLabel
+			// databaseFolderLinkLabel
 			// 
-			this.autoInstallationLinkLabel.BackColor = System.Drawing.Color.Transparent;
-			this.autoInstallationLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(5032), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(5036), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(5040), (byte)EmbeddedDataReader.ReadInt32(5044));
-			this.autoInstallationLinkLabel.Image = Resources.SetupDatabase;
-			this.autoInstallationLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5048);
-			this.autoInstallationLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(5052);
-			this.autoInstallationLinkLabel.LinkColor = System.Drawing.Color.White;
-			this.autoInstallationLinkLabel.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5056), EmbeddedDataReader.ReadInt32(5060));
-			this.autoInstallationLinkLabel.Name = StringResources.ReadString(7315);
-			this.autoInstallationLinkLabel.Padding = new System.Windows.Forms.Padding(EmbeddedDataReader.ReadInt32(5064), EmbeddedDataReader.ReadInt32(5068), EmbeddedDataReader.ReadInt32(5072), EmbeddedDataReader.ReadInt32(5076));
-			this.autoInstallationLinkLabel.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5080), EmbeddedDataReader.ReadInt32(5084));
-			this.autoInstallationLinkLabel.TabIndex = EmbeddedDataReader.ReadInt32(5088);
-			this.autoInstallationLinkLabel.TabStop = EmbeddedDataReader.ReadInt32(5092) != 0;
-			this.autoInstallationLinkLabel.Text = StringResources.ReadString(7336);
-			this.autoInstallationLinkLabel.TextAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5096);
-			this.autoInstallationLinkLabel.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(5100) != 0;
-			this.autoInstallationLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.manageDatabaseServices_LinkClicked);
+			this.databaseFolderLinkLabel.BackColor = System.Drawing.Color.Transparent;
+			this.databaseFolderLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(5032), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(5036), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(5040), (byte)EmbeddedDataReader.ReadInt32(5044));
+			this.databaseFolderLinkLabel.Image = Resources.SetupDatabase;
+			this.databaseFolderLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5048);
+			this.databaseFolderLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(5052);
+			this.databaseFolderLinkLabel.LinkColor = System.Drawing.Color.White;
+			this.databaseFolderLinkLabel.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5056), EmbeddedDataReader.ReadInt32(5060));
+			this.databaseFolderLinkLabel.Name = StringResources.ReadString(7315);
+			this.databaseFolderLinkLabel.Padding = new System.Windows.Forms.Padding(EmbeddedDataReader.ReadInt32(5064), EmbeddedDataReader.ReadInt32(5068), EmbeddedDataReader.ReadInt32(5072), EmbeddedDataReader.ReadInt32(5076));
+			this.databaseFolderLinkLabel.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5080), EmbeddedDataReader.ReadInt32(5084));
+			this.databaseFolderLinkLabel.TabIndex = EmbeddedDataReader.ReadInt32(5088);
+			this.databaseFolderLinkLabel.TabStop = EmbeddedDataReader.ReadInt32(5092) != 0;
+			this.databaseFolderLinkLabel.Text = StringResources.ReadString(7336);
+			this.databaseFolderLinkLabel.TextAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5096);
+			this.databaseFolderLinkLabel.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(5100) != 0;
+			this.databaseFolderLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.databaseFolderLinkLabel_LinkClicked);
 			// 
 			// schoolNameLabel
 			// 
@@ -841,53 +835,53 @@ namespace ElviRen
 			this.curUserLabel.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5164), EmbeddedDataReader.ReadInt32(5168));
 			this.curUserLabel.TabIndex = EmbeddedDataReader.ReadInt32(5172);
 			// 
-			// downloadLinkLabel
+			// archiveLinkLabel
 			// 
-			this.downloadLinkLabel.BackColor = System.Drawing.Color.Transparent;
-			this.downloadLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(5176), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(5180), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(5184), (byte)EmbeddedDataReader.ReadInt32(5188));
-			this.downloadLinkLabel.ForeColor = System.Drawing.Color.Transparent;
-			this.downloadLinkLabel.Image = Resources.archive_48x48;
-			this.downloadLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5192);
-			this.downloadLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(5196);
-			this.downloadLinkLabel.LinkColor = System.Drawing.Color.White;
-			this.downloadLinkLabel.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5200), EmbeddedDataReader.ReadInt32(5204));
-			this.downloadLinkLabel.Name = StringResources.ReadString(7407);
-			this.downloadLinkLabel.Padding = new System.Windows.Forms.Padding(EmbeddedDataReader.ReadInt32(5208), EmbeddedDataReader.ReadInt32(5212), EmbeddedDataReader.ReadInt32(5216), EmbeddedDataReader.ReadInt32(5220));
-			this.downloadLinkLabel.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5224), EmbeddedDataReader.ReadInt32(5228));
-			this.downloadLinkLabel.TabIndex = EmbeddedDataReader.ReadInt32(5232);
-			this.downloadLinkLabel.TabStop = EmbeddedDataReader.ReadInt32(5236) != 0;
-			this.downloadLinkLabel.Text = StringResources.ReadString(7428);
-			this.downloadLinkLabel.TextAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5240);
-			this.downloadLinkLabel.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(5244) != 0;
-			this.downloadLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.actionLinkLabel_LinkClicked);
+			this.archiveLinkLabel.BackColor = System.Drawing.Color.Transparent;
+			this.archiveLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(5176), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(5180), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(5184), (byte)EmbeddedDataReader.ReadInt32(5188));
+			this.archiveLinkLabel.ForeColor = System.Drawing.Color.Transparent;
+			this.archiveLinkLabel.Image = Resources.archive_48x48;
+			this.archiveLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5192);
+			this.archiveLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(5196);
+			this.archiveLinkLabel.LinkColor = System.Drawing.Color.White;
+			this.archiveLinkLabel.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5200), EmbeddedDataReader.ReadInt32(5204));
+			this.archiveLinkLabel.Name = StringResources.ReadString(7407);
+			this.archiveLinkLabel.Padding = new System.Windows.Forms.Padding(EmbeddedDataReader.ReadInt32(5208), EmbeddedDataReader.ReadInt32(5212), EmbeddedDataReader.ReadInt32(5216), EmbeddedDataReader.ReadInt32(5220));
+			this.archiveLinkLabel.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5224), EmbeddedDataReader.ReadInt32(5228));
+			this.archiveLinkLabel.TabIndex = EmbeddedDataReader.ReadInt32(5232);
+			this.archiveLinkLabel.TabStop = EmbeddedDataReader.ReadInt32(5236) != 0;
+			this.archiveLinkLabel.Text = StringResources.ReadString(7428);
+			this.archiveLinkLabel.TextAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5240);
+			this.archiveLinkLabel.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(5244) != 0;
+			this.archiveLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.archiveLinkLabel_LinkClicked);
 			// 
-			// refreshLinkLabel
+			// extractLinkLabel
 			// 
-			this.refreshLinkLabel.BackColor = System.Drawing.Color.Transparent;
-			this.refreshLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(5248), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(5252), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(5256), (byte)EmbeddedDataReader.ReadInt32(5260));
-			this.refreshLinkLabel.ForeColor = System.Drawing.Color.Transparent;
-			this.refreshLinkLabel.Image = Resources.Setup;
-			this.refreshLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5264);
-			this.refreshLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(5268);
-			this.refreshLinkLabel.LinkColor = System.Drawing.Color.White;
-			this.refreshLinkLabel.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5272), EmbeddedDataReader.ReadInt32(5276));
-			this.refreshLinkLabel.Name = StringResources.ReadString(7521);
-			this.refreshLinkLabel.Padding = new System.Windows.Forms.Padding(EmbeddedDataReader.ReadInt32(5280), EmbeddedDataReader.ReadInt32(5284), EmbeddedDataReader.ReadInt32(5288), EmbeddedDataReader.ReadInt32(5292));
-			this.refreshLinkLabel.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5296), EmbeddedDataReader.ReadInt32(5300));
-			this.refreshLinkLabel.TabIndex = EmbeddedDataReader.ReadInt32(5304);
-			this.refreshLinkLabel.TabStop = EmbeddedDataReader.ReadInt32(5308) != 0;
-			this.refreshLinkLabel.Text = StringResources.ReadString(7542);
-			this.refreshLinkLabel.TextAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5312);
-			this.refreshLinkLabel.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(5316) != 0;
-			this.refreshLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.extractLinkLabel_LinkClicked);
+			this.extractLinkLabel.BackColor = System.Drawing.Color.Transparent;
+			this.extractLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(5248), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(5252), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(5256), (byte)EmbeddedDataReader.ReadInt32(5260));
+			this.extractLinkLabel.ForeColor = System.Drawing.Color.Transparent;
+			this.extractLinkLabel.Image = Resources.Setup;
+			this.extractLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5264);
+			this.extractLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(5268);
+			this.extractLinkLabel.LinkColor = System.Drawing.Color.White;
+			this.extractLinkLabel.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5272), EmbeddedDataReader.ReadInt32(5276));
+			this.extractLinkLabel.Name = StringResources.ReadString(7521);
+			this.extractLinkLabel.Padding = new System.Windows.Forms.Padding(EmbeddedDataReader.ReadInt32(5280), EmbeddedDataReader.ReadInt32(5284), EmbeddedDataReader.ReadInt32(5288), EmbeddedDataReader.ReadInt32(5292));
+			this.extractLinkLabel.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5296), EmbeddedDataReader.ReadInt32(5300));
+			this.extractLinkLabel.TabIndex = EmbeddedDataReader.ReadInt32(5304);
+			this.extractLinkLabel.TabStop = EmbeddedDataReader.ReadInt32(5308) != 0;
+			this.extractLinkLabel.Text = StringResources.ReadString(7542);
+			this.extractLinkLabel.TextAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5312);
+			this.extractLinkLabel.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(5316) != 0;
+			this.extractLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.extractLinkLabel_LinkClicked);
 			// 
 			// mainTabControl
 			// 
 			this.mainTabControl.Appearance = (System.Windows.Forms.TabAppearance)EmbeddedDataReader.ReadInt32(5320);
+			this.mainTabControl.Controls.Add(this.installPage);
+			this.mainTabControl.Controls.Add(this.backupPage);
 			this.mainTabControl.Controls.Add(this.updatePage);
-			this.mainTabControl.Controls.Add(this.manualInstallPage);
-			this.mainTabControl.Controls.Add(this.autoInstallPage);
-			this.mainTabControl.Controls.Add(this.restorePage);
+			this.mainTabControl.Controls.Add(this.databasePage);
 			this.mainTabControl.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(5324), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(5328), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(5332), (byte)EmbeddedDataReader.ReadInt32(5336));
 			this.mainTabControl.ItemSize = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5340), EmbeddedDataReader.ReadInt32(5344));
 			this.mainTabControl.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5348), EmbeddedDataReader.ReadInt32(5352));
@@ -900,21 +894,21 @@ namespace ElviRen
 			this.mainTabControl.SizeMode = (System.Windows.Forms.TabSizeMode)EmbeddedDataReader.ReadInt32(5380);
 			this.mainTabControl.TabIndex = EmbeddedDataReader.ReadInt32(5384);
 			// 
-			// updatePage
+			// installPage
 			// 
-			this.updatePage.BackColor = System.Drawing.Color.DeepPink;
-			this.updatePage.BackgroundImage = Resources.Wall;
-			this.updatePage.BorderStyle = (System.Windows.Forms.BorderStyle)EmbeddedDataReader.ReadInt32(5388);
-			this.updatePage.Controls.Add(this.actionLinkLabel);
-			this.updatePage.Controls.Add(this.manualInstallationLinkLabel);
-			this.updatePage.ForeColor = System.Drawing.Color.DarkRed;
-			this.updatePage.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5392), EmbeddedDataReader.ReadInt32(5396));
-			this.updatePage.Name = StringResources.ReadString(7666);
-			this.updatePage.Padding = new System.Windows.Forms.Padding(EmbeddedDataReader.ReadInt32(5400));
-			this.updatePage.RightToLeft = (System.Windows.Forms.RightToLeft)EmbeddedDataReader.ReadInt32(5404);
-			this.updatePage.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5408), EmbeddedDataReader.ReadInt32(5412));
-			this.updatePage.TabIndex = EmbeddedDataReader.ReadInt32(5416);
-			this.updatePage.Text = StringResources.ReadString(7683);
+			this.installPage.BackColor = System.Drawing.Color.DeepPink;
+			this.installPage.BackgroundImage = Resources.Wall;
+			this.installPage.BorderStyle = (System.Windows.Forms.BorderStyle)EmbeddedDataReader.ReadInt32(5388);
+			this.installPage.Controls.Add(this.actionLinkLabel);
+			this.installPage.Controls.Add(this.manualInstallationLinkLabel);
+			this.installPage.ForeColor = System.Drawing.Color.DarkRed;
+			this.installPage.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5392), EmbeddedDataReader.ReadInt32(5396));
+			this.installPage.Name = StringResources.ReadString(7666);
+			this.installPage.Padding = new System.Windows.Forms.Padding(EmbeddedDataReader.ReadInt32(5400));
+			this.installPage.RightToLeft = (System.Windows.Forms.RightToLeft)EmbeddedDataReader.ReadInt32(5404);
+			this.installPage.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5408), EmbeddedDataReader.ReadInt32(5412));
+			this.installPage.TabIndex = EmbeddedDataReader.ReadInt32(5416);
+			this.installPage.Text = StringResources.ReadString(7683);
 			// 
 			// actionLinkLabel
 			// 
@@ -936,35 +930,35 @@ namespace ElviRen
 			this.actionLinkLabel.TextAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5488);
 			this.actionLinkLabel.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(5492) != 0;
 			this.actionLinkLabel.Visible = EmbeddedDataReader.ReadInt32(5496) != 0;
-			this.actionLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.manageDatabaseLinkLabel2_LinkClicked);
+			this.actionLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.actionLinkLabel_LinkClicked);
 			// 
-			// manualInstallPage
+			// backupPage
 			// 
-			this.manualInstallPage.BackColor = System.Drawing.Color.LightSteelBlue;
-			this.manualInstallPage.BackgroundImage = Resources.Wall;
-			this.manualInstallPage.BorderStyle = (System.Windows.Forms.BorderStyle)EmbeddedDataReader.ReadInt32(5500);
-			this.manualInstallPage.Controls.Add(this.usernameLabel);
-			this.manualInstallPage.Controls.Add(this.nameLabel);
-			this.manualInstallPage.Controls.Add(this.backupLinkLabel);
-			this.manualInstallPage.Controls.Add(this.restoreLinkLabel);
-			this.manualInstallPage.Controls.Add(this.setupDatabaseLinkLabel);
-			this.manualInstallPage.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5504), EmbeddedDataReader.ReadInt32(5508));
-			this.manualInstallPage.Name = StringResources.ReadString(7818);
-			this.manualInstallPage.Padding = new System.Windows.Forms.Padding(EmbeddedDataReader.ReadInt32(5512));
-			this.manualInstallPage.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5516), EmbeddedDataReader.ReadInt32(5520));
-			this.manualInstallPage.TabIndex = EmbeddedDataReader.ReadInt32(5524);
-			this.manualInstallPage.Text = StringResources.ReadString(7835);
-			this.manualInstallPage.UseVisualStyleBackColor = EmbeddedDataReader.ReadInt32(5528) != 0;
+			this.backupPage.BackColor = System.Drawing.Color.LightSteelBlue;
+			this.backupPage.BackgroundImage = Resources.Wall;
+			this.backupPage.BorderStyle = (System.Windows.Forms.BorderStyle)EmbeddedDataReader.ReadInt32(5500);
+			this.backupPage.Controls.Add(this.databaseFolderLabel);
+			this.backupPage.Controls.Add(this.nameLabel);
+			this.backupPage.Controls.Add(this.filePathLinkLabel);
+			this.backupPage.Controls.Add(this.backupLinkLabel);
+			this.backupPage.Controls.Add(this.restoreLinkLabel);
+			this.backupPage.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5504), EmbeddedDataReader.ReadInt32(5508));
+			this.backupPage.Name = StringResources.ReadString(7818);
+			this.backupPage.Padding = new System.Windows.Forms.Padding(EmbeddedDataReader.ReadInt32(5512));
+			this.backupPage.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5516), EmbeddedDataReader.ReadInt32(5520));
+			this.backupPage.TabIndex = EmbeddedDataReader.ReadInt32(5524);
+			this.backupPage.Text = StringResources.ReadString(7835);
+			this.backupPage.UseVisualStyleBackColor = EmbeddedDataReader.ReadInt32(5528) != 0;
 			// 
-			// usernameLabel
+			// databaseFolderLabel
 			// 
-			this.usernameLabel.BackColor = System.Drawing.Color.Transparent;
-			this.usernameLabel.ForeColor = System.Drawing.Color.White;
-			this.usernameLabel.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5532), EmbeddedDataReader.ReadInt32(5536));
-			this.usernameLabel.Name = StringResources.ReadString(7866);
-			this.usernameLabel.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5540), EmbeddedDataReader.ReadInt32(5544));
-			this.usernameLabel.TabIndex = EmbeddedDataReader.ReadInt32(5548);
-			this.usernameLabel.Text = StringResources.ReadString(1088);
+			this.databaseFolderLabel.BackColor = System.Drawing.Color.Transparent;
+			this.databaseFolderLabel.ForeColor = System.Drawing.Color.White;
+			this.databaseFolderLabel.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5532), EmbeddedDataReader.ReadInt32(5536));
+			this.databaseFolderLabel.Name = StringResources.ReadString(7866);
+			this.databaseFolderLabel.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5540), EmbeddedDataReader.ReadInt32(5544));
+			this.databaseFolderLabel.TabIndex = EmbeddedDataReader.ReadInt32(5548);
+			this.databaseFolderLabel.Text = StringResources.ReadString(1088);
 			// 
 			// nameLabel
 			// 
@@ -977,76 +971,76 @@ namespace ElviRen
 			this.nameLabel.TabIndex = EmbeddedDataReader.ReadInt32(5572);
 			this.nameLabel.Text = StringResources.ReadString(7893);
 			// 
-			// backupLinkLabel
+			// filePathLinkLabel
 			// 
-			this.backupLinkLabel.BackColor = System.Drawing.Color.Transparent;
-			this.backupLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(5576), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(5580), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(5584), (byte)EmbeddedDataReader.ReadInt32(5588));
-			this.backupLinkLabel.ForeColor = System.Drawing.Color.Transparent;
-			this.backupLinkLabel.Image = Resources.Backup;
-			this.backupLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5592);
-			this.backupLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(5596);
-			this.backupLinkLabel.LinkColor = System.Drawing.Color.White;
-			this.backupLinkLabel.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5600), EmbeddedDataReader.ReadInt32(5604));
-			this.backupLinkLabel.Name = StringResources.ReadString(7972);
-			this.backupLinkLabel.Padding = new System.Windows.Forms.Padding(EmbeddedDataReader.ReadInt32(5608), EmbeddedDataReader.ReadInt32(5612), EmbeddedDataReader.ReadInt32(5616), EmbeddedDataReader.ReadInt32(5620));
-			this.backupLinkLabel.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5624), EmbeddedDataReader.ReadInt32(5628));
-			this.backupLinkLabel.TabIndex = EmbeddedDataReader.ReadInt32(5632);
-			this.backupLinkLabel.TabStop = EmbeddedDataReader.ReadInt32(5636) != 0;
-			this.backupLinkLabel.Text = StringResources.ReadString(8001);
-			this.backupLinkLabel.TextAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5640);
-			this.backupLinkLabel.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(5644) != 0;
-			this.backupLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.Test_LinkClicked);
+			this.filePathLinkLabel.BackColor = System.Drawing.Color.Transparent;
+			this.filePathLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(5576), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(5580), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(5584), (byte)EmbeddedDataReader.ReadInt32(5588));
+			this.filePathLinkLabel.ForeColor = System.Drawing.Color.Transparent;
+			this.filePathLinkLabel.Image = Resources.Backup;
+			this.filePathLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5592);
+			this.filePathLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(5596);
+			this.filePathLinkLabel.LinkColor = System.Drawing.Color.White;
+			this.filePathLinkLabel.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5600), EmbeddedDataReader.ReadInt32(5604));
+			this.filePathLinkLabel.Name = StringResources.ReadString(7972);
+			this.filePathLinkLabel.Padding = new System.Windows.Forms.Padding(EmbeddedDataReader.ReadInt32(5608), EmbeddedDataReader.ReadInt32(5612), EmbeddedDataReader.ReadInt32(5616), EmbeddedDataReader.ReadInt32(5620));
+			this.filePathLinkLabel.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5624), EmbeddedDataReader.ReadInt32(5628));
+			this.filePathLinkLabel.TabIndex = EmbeddedDataReader.ReadInt32(5632);
+			this.filePathLinkLabel.TabStop = EmbeddedDataReader.ReadInt32(5636) != 0;
+			this.filePathLinkLabel.Text = StringResources.ReadString(8001);
+			this.filePathLinkLabel.TextAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5640);
+			this.filePathLinkLabel.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(5644) != 0;
+			this.filePathLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.filePathLinkLabel_LinkClicked);
 			// 
-			// autoInstallPage
+			// updatePage
 			// 
-			this.autoInstallPage.BackColor = System.Drawing.Color.AliceBlue;
-			this.autoInstallPage.BackgroundImage = Resources.Wall;
-			this.autoInstallPage.BorderStyle = (System.Windows.Forms.BorderStyle)EmbeddedDataReader.ReadInt32(5648);
-			this.autoInstallPage.Controls.Add(this.updateLinkLabel);
-			this.autoInstallPage.Controls.Add(this.downloadLinkLabel);
-			this.autoInstallPage.Controls.Add(this.refreshLinkLabel);
-			this.autoInstallPage.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5652), EmbeddedDataReader.ReadInt32(5656));
-			this.autoInstallPage.Name = StringResources.ReadString(8098);
-			this.autoInstallPage.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5660), EmbeddedDataReader.ReadInt32(5664));
-			this.autoInstallPage.TabIndex = EmbeddedDataReader.ReadInt32(5668);
-			this.autoInstallPage.Text = StringResources.ReadString(8115);
-			this.autoInstallPage.UseVisualStyleBackColor = EmbeddedDataReader.ReadInt32(5672) != 0;
+			this.updatePage.BackColor = System.Drawing.Color.AliceBlue;
+			this.updatePage.BackgroundImage = Resources.Wall;
+			this.updatePage.BorderStyle = (System.Windows.Forms.BorderStyle)EmbeddedDataReader.ReadInt32(5648);
+			this.updatePage.Controls.Add(this.updateLinkLabel);
+			this.updatePage.Controls.Add(this.archiveLinkLabel);
+			this.updatePage.Controls.Add(this.extractLinkLabel);
+			this.updatePage.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5652), EmbeddedDataReader.ReadInt32(5656));
+			this.updatePage.Name = StringResources.ReadString(8098);
+			this.updatePage.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5660), EmbeddedDataReader.ReadInt32(5664));
+			this.updatePage.TabIndex = EmbeddedDataReader.ReadInt32(5668);
+			this.updatePage.Text = StringResources.ReadString(8115);
+			this.updatePage.UseVisualStyleBackColor = EmbeddedDataReader.ReadInt32(5672) != 0;
 			// 
-			// restorePage
+			// databasePage
 			// 
-			this.restorePage.BackColor = System.Drawing.Color.AliceBlue;
-			this.restorePage.BackgroundImage = Resources.Wall;
-			this.restorePage.BorderStyle = (System.Windows.Forms.BorderStyle)EmbeddedDataReader.ReadInt32(5676);
-			this.restorePage.Controls.Add(this.registryLinkLabel);
-			this.restorePage.Controls.Add(this.autoInstallationLinkLabel);
-			this.restorePage.ForeColor = System.Drawing.Color.DarkRed;
-			this.restorePage.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5680), EmbeddedDataReader.ReadInt32(5684));
-			this.restorePage.Name = StringResources.ReadString(8148);
-			this.restorePage.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5688), EmbeddedDataReader.ReadInt32(5692));
-			this.restorePage.TabIndex = EmbeddedDataReader.ReadInt32(5696);
-			this.restorePage.Text = StringResources.ReadString(8165);
-			this.restorePage.UseVisualStyleBackColor = EmbeddedDataReader.ReadInt32(5700) != 0;
+			this.databasePage.BackColor = System.Drawing.Color.AliceBlue;
+			this.databasePage.BackgroundImage = Resources.Wall;
+			this.databasePage.BorderStyle = (System.Windows.Forms.BorderStyle)EmbeddedDataReader.ReadInt32(5676);
+			this.databasePage.Controls.Add(this.refreshLinkLabel);
+			this.databasePage.Controls.Add(this.databaseFolderLinkLabel);
+			this.databasePage.ForeColor = System.Drawing.Color.DarkRed;
+			this.databasePage.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5680), EmbeddedDataReader.ReadInt32(5684));
+			this.databasePage.Name = StringResources.ReadString(8148);
+			this.databasePage.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5688), EmbeddedDataReader.ReadInt32(5692));
+			this.databasePage.TabIndex = EmbeddedDataReader.ReadInt32(5696);
+			this.databasePage.Text = StringResources.ReadString(8165);
+			this.databasePage.UseVisualStyleBackColor = EmbeddedDataReader.ReadInt32(5700) != 0;
 			// 
-			// registryLinkLabel
+			// refreshLinkLabel
 			// 
-			this.registryLinkLabel.BackColor = System.Drawing.Color.Transparent;
-			this.registryLinkLabel.Enabled = EmbeddedDataReader.ReadInt32(5704) != 0;
-			this.registryLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(5708), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(5712), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(5716), (byte)EmbeddedDataReader.ReadInt32(5720));
-			this.registryLinkLabel.Image = Resources.SetupDatabase;
-			this.registryLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5724);
-			this.registryLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(5728);
-			this.registryLinkLabel.LinkColor = System.Drawing.Color.White;
-			this.registryLinkLabel.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5732), EmbeddedDataReader.ReadInt32(5736));
-			this.registryLinkLabel.Name = StringResources.ReadString(8192);
-			this.registryLinkLabel.Padding = new System.Windows.Forms.Padding(EmbeddedDataReader.ReadInt32(5740), EmbeddedDataReader.ReadInt32(5744), EmbeddedDataReader.ReadInt32(5748), EmbeddedDataReader.ReadInt32(5752));
-			this.registryLinkLabel.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5756), EmbeddedDataReader.ReadInt32(5760));
-			this.registryLinkLabel.TabIndex = EmbeddedDataReader.ReadInt32(5764);
-			this.registryLinkLabel.TabStop = EmbeddedDataReader.ReadInt32(5768) != 0;
-			this.registryLinkLabel.Text = StringResources.ReadString(8213);
-			this.registryLinkLabel.TextAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5772);
-			this.registryLinkLabel.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(5776) != 0;
-			this.registryLinkLabel.Visible = EmbeddedDataReader.ReadInt32(5780) != 0;
-			this.registryLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.refreshLinkLabel_LinkClicked);
+			this.refreshLinkLabel.BackColor = System.Drawing.Color.Transparent;
+			this.refreshLinkLabel.Enabled = EmbeddedDataReader.ReadInt32(5704) != 0;
+			this.refreshLinkLabel.Font = new System.Drawing.Font(StringResources.ReadString(452), EmbeddedDataReader.ReadSingle(5708), (System.Drawing.FontStyle)EmbeddedDataReader.ReadInt32(5712), (System.Drawing.GraphicsUnit)EmbeddedDataReader.ReadInt32(5716), (byte)EmbeddedDataReader.ReadInt32(5720));
+			this.refreshLinkLabel.Image = Resources.SetupDatabase;
+			this.refreshLinkLabel.ImageAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5724);
+			this.refreshLinkLabel.LinkBehavior = (System.Windows.Forms.LinkBehavior)EmbeddedDataReader.ReadInt32(5728);
+			this.refreshLinkLabel.LinkColor = System.Drawing.Color.White;
+			this.refreshLinkLabel.Location = new System.Drawing.Point(EmbeddedDataReader.ReadInt32(5732), EmbeddedDataReader.ReadInt32(5736));
+			this.refreshLinkLabel.Name = StringResources.ReadString(8192);
+			this.refreshLinkLabel.Padding = new System.Windows.Forms.Padding(EmbeddedDataReader.ReadInt32(5740), EmbeddedDataReader.ReadInt32(5744), EmbeddedDataReader.ReadInt32(5748), EmbeddedDataReader.ReadInt32(5752));
+			this.refreshLinkLabel.Size = new System.Drawing.Size(EmbeddedDataReader.ReadInt32(5756), EmbeddedDataReader.ReadInt32(5760));
+			this.refreshLinkLabel.TabIndex = EmbeddedDataReader.ReadInt32(5764);
+			this.refreshLinkLabel.TabStop = EmbeddedDataReader.ReadInt32(5768) != 0;
+			this.refreshLinkLabel.Text = StringResources.ReadString(8213);
+			this.refreshLinkLabel.TextAlign = (System.Drawing.ContentAlignment)EmbeddedDataReader.ReadInt32(5772);
+			this.refreshLinkLabel.UseCompatibleTextRendering = EmbeddedDataReader.ReadInt32(5776) != 0;
+			this.refreshLinkLabel.Visible = EmbeddedDataReader.ReadInt32(5780) != 0;
+			this.refreshLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.refreshLinkLabel_LinkClicked);
 			// 
 			// MainForm
 			// 
@@ -1065,11 +1059,11 @@ namespace ElviRen
 			this.Text = StringResources.ReadString(8496);
 			this.Load += new System.EventHandler(this.mainForm_Load);
 			this.mainTabControl.ResumeLayout(EmbeddedDataReader.ReadInt32(5824) != 0);
-			this.updatePage.ResumeLayout(EmbeddedDataReader.ReadInt32(5828) != 0);
-			this.manualInstallPage.ResumeLayout(EmbeddedDataReader.ReadInt32(5832) != 0);
-			this.manualInstallPage.PerformLayout();
-			this.autoInstallPage.ResumeLayout(EmbeddedDataReader.ReadInt32(5836) != 0);
-			this.restorePage.ResumeLayout(EmbeddedDataReader.ReadInt32(5840) != 0);
+			this.installPage.ResumeLayout(EmbeddedDataReader.ReadInt32(5828) != 0);
+			this.backupPage.ResumeLayout(EmbeddedDataReader.ReadInt32(5832) != 0);
+			this.backupPage.PerformLayout();
+			this.updatePage.ResumeLayout(EmbeddedDataReader.ReadInt32(5836) != 0);
+			this.databasePage.ResumeLayout(EmbeddedDataReader.ReadInt32(5840) != 0);
 			this.ResumeLayout(EmbeddedDataReader.ReadInt32(5844) != 0);
 		}
 		#endregion
