@@ -14,9 +14,9 @@ namespace ElviRen
 
         // Header markers of the definition script; RefreshDatabaseForm.ReadSqlFile cuts the
         // object name after each of them.
-        public const string Proc1 = "-- CREATE INDEX : ";
-        public const string Table1 = "-- CREATE TABLE : ";
-        public const string View1 = "-- CREATE VIEW : ";
-        public const string ViewSP = "-- CREATE TRIGGER :";
+        public const string IndexHeader = "-- CREATE INDEX : ";
+        public const string TableHeader = "-- CREATE TABLE : ";
+        public const string ViewHeader = "-- CREATE VIEW : ";
+        public const string TriggerHeader = "-- CREATE TRIGGER :";
     }
 }

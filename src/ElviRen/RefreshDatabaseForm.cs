@@ -81,27 +81,27 @@ namespace ElviRen {
                 temp = temp.Trim();
                 string utemp = temp.ToUpper();
                 // Headers match case-insensitively on the upper-cased line, but names are cut from
-                // the original text. A header shorter than its offset makes Substring throw.
-                if (utemp.StartsWith(ConstantData.Proc1)) {
-                    temp1 = temp.Substring(18);
+                // the original text.
+                if (utemp.StartsWith(ConstantData.IndexHeader)) {
+                    temp1 = temp.Substring(ConstantData.IndexHeader.Length);
                     temp2 = "";
                     temp3 = "";
                     temp4 = "";
-                } else if (utemp.StartsWith(ConstantData.Table1)) {
+                } else if (utemp.StartsWith(ConstantData.TableHeader)) {
                     temp1 = "";
-                    temp2 = temp.Substring(18);
+                    temp2 = temp.Substring(ConstantData.TableHeader.Length);
                     temp3 = "";
                     temp4 = "";
-                } else if (utemp.StartsWith(ConstantData.View1)) {
+                } else if (utemp.StartsWith(ConstantData.ViewHeader)) {
                     temp1 = "";
                     temp2 = "";
-                    temp3 = temp.Substring(17);
+                    temp3 = temp.Substring(ConstantData.ViewHeader.Length);
                     temp4 = "";
-                } else if (utemp.StartsWith(ConstantData.ViewSP + " ")) {
+                } else if (utemp.StartsWith(ConstantData.TriggerHeader + " ")) {
                     temp1 = "";
                     temp2 = "";
                     temp3 = "";
-                    temp4 = temp.Substring(20);
+                    temp4 = temp.Substring(ConstantData.TriggerHeader.Length + 1);
                 } else if (utemp.StartsWith("IF ")) {
                     st = st.Trim();
                     if (st != "") {
