@@ -88,7 +88,7 @@ namespace App
     	ElviRen.ExceptionForm ef = new ElviRen.ExceptionForm();
     	ef.Exception = e.Exception;
     	
-    	DialogResult dr = ef.ShowDialog();
+    	ef.ShowDialog();
     }
 
     ///<summary>Handles exceptions generated from the non-user code of the application.</summary>
@@ -100,7 +100,7 @@ namespace App
     	ef.Exception = 
     		(Exception)e.ExceptionObject;
     	
-    	DialogResult dr = ef.ShowDialog();
+    	ef.ShowDialog();
     }
 
     /// <summary>Opens the installer registry key of the School Management Software Client.</summary>
@@ -133,7 +133,7 @@ namespace App
 
       //copy all items to the destination folder
       //16 is a parameter to a windows op that overwrites without prompting
-      oDestFolder.CopyHere((object)oItems, 16);
+      oDestFolder.CopyHere(oItems, 16);
       // CopyHere returns before the shell finishes copying; the pause gives Schools.dat time to
       // appear before it is read.
       System.Threading.Thread.Sleep(3000);

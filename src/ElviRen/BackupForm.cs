@@ -96,7 +96,7 @@ namespace ElviRen
 				string str1 = WizardDriver.GetRegistry("LastBackupFile");
 				if (!Directory.Exists(str1))
 				{
-					DirectoryInfo directoryInfo = Directory.CreateDirectory(str1);
+					Directory.CreateDirectory(str1);
 				}
 				this.dlgSave.InitialDirectory = str1;
 				int num = HejriShamsiDate.Miladi2Shamsi(DateTime.Now);

@@ -107,7 +107,7 @@ namespace ElviRen
                     throw new ApplicationException("Windows Firewall could not be changed, err code: " + errorlevel);
                 }
             }
-            DialogResult result = MessageBox.Show("Windows Firewall is now enabled to allow SQL Server database connections.");
+            MessageBox.Show("Windows Firewall is now enabled to allow SQL Server database connections.");
             btnNext.Enabled = true;
             btnOpenPorts.Enabled = true;
 		}
@@ -117,11 +117,11 @@ namespace ElviRen
             ArrayList ports = ProcessExplorer.GetSqlProcesses();
 			UsedPortsForm usedPortsForm = new UsedPortsForm();
 			usedPortsForm.Ports = ports;
-			DialogResult choice = usedPortsForm.ShowDialog();
+			usedPortsForm.ShowDialog();
 			usedPortsForm.Dispose();
 		}
 
-		private void label1_Click(object sender, EventArgs e)
+		private void label3_Click(object sender, EventArgs e)
 		{
 		}
 
@@ -197,7 +197,7 @@ namespace ElviRen
 			this.label3.RightToLeft = RightToLeft.No;
 			this.label3.Size = new Size(440, 48);
 			this.label3.TabIndex = 0;
-			this.label3.Click += new EventHandler(this.label1_Click);
+			this.label3.Click += new EventHandler(this.label3_Click);
 			// btnOpenPorts
 			this.btnOpenPorts.Location = new Point(16, 80);
 			this.btnOpenPorts.Name = "btnOpenPorts";

@@ -49,7 +49,7 @@ namespace ElviRen
             // 
             this.pictureBox.BackColor = System.Drawing.Color.Transparent;
             this.pictureBox.Dock = (System.Windows.Forms.DockStyle)App.EmbeddedDataReader.ReadInt32(2948);
-            this.pictureBox.Image = (System.Drawing.Image)App.Resources.IE2;
+            this.pictureBox.Image = App.Resources.IE2;
             this.pictureBox.Location = new System.Drawing.Point(App.EmbeddedDataReader.ReadInt32(2952), App.EmbeddedDataReader.ReadInt32(2956));
             this.pictureBox.Name = App.StringResources.ReadString(4346);
             this.pictureBox.Size = new System.Drawing.Size(App.EmbeddedDataReader.ReadInt32(2960), App.EmbeddedDataReader.ReadInt32(2964));
@@ -110,7 +110,7 @@ namespace ElviRen
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(App.EmbeddedDataReader.ReadSingle(3128), App.EmbeddedDataReader.ReadSingle(3132));
             this.AutoScaleMode = (System.Windows.Forms.AutoScaleMode)App.EmbeddedDataReader.ReadInt32(3136);
-            this.BackgroundImage = (System.Drawing.Image)App.Resources.Wall;
+            this.BackgroundImage = App.Resources.Wall;
             this.BackgroundImageLayout = (System.Windows.Forms.ImageLayout)App.EmbeddedDataReader.ReadInt32(3140);
             this.CancelButton = this.cancelButton;
             this.ClientSize = new System.Drawing.Size(App.EmbeddedDataReader.ReadInt32(3144), App.EmbeddedDataReader.ReadInt32(3148));

@@ -74,7 +74,7 @@ namespace ElviRen
                 ExceptionForm exceptionForm = new ExceptionForm();
                 exceptionForm.Exception = exception;
 
-                DialogResult result = exceptionForm.ShowDialog();
+                exceptionForm.ShowDialog();
 
                 exceptionForm.Dispose();
             }

@@ -285,7 +285,7 @@ namespace ElviRen
                 // ignored, and this runs only when the misc scripts run.
                 command.CommandText = "UPDATE sch_ctrl_SkoolScienceToken SET SchoolCode = @SchoolCode ";
                 command.CommandType = System.Data.CommandType.Text;
-                command.Parameters.AddWithValue("@SchoolCode", Convert.ToString((object)WizardDriver.SchoolCode));
+                command.Parameters.AddWithValue("@SchoolCode", Convert.ToString(WizardDriver.SchoolCode));
                 command.ExecuteNonQuery();
             }
             catch

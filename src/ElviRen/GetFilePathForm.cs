@@ -44,7 +44,7 @@ namespace ElviRen
 			bool ret = YESDBFolderEdit.Text.Trim() != "";
 			if (!ret)
 			{
-				DialogResult result = MessageBox.Show(StringResources.ReadString(5160));
+				MessageBox.Show(StringResources.ReadString(5160));
 				return false;
 			}
 
@@ -53,7 +53,7 @@ namespace ElviRen
 			ret = Directory.Exists(PopulationHistoryFilePath);
 			if (!ret)
 			{
-				DialogResult result = MessageBox.Show(StringResources.ReadString(5290));
+				MessageBox.Show(StringResources.ReadString(5290));
 				return false;
 			}
 
@@ -73,7 +73,7 @@ namespace ElviRen
 		}
 
 
-		private void filePathForm_Activated(object sender, EventArgs e)
+		private void filePathForm_Load(object sender, EventArgs e)
 		{
 			// Runs once, on Load, so a folder the user picks or types is not reset when the form
 			// regains focus. The default folder is created and stored only when no value exists yet
@@ -84,7 +84,7 @@ namespace ElviRen
 				YESDBPath = WizardDriver.GetRegistry(StringResources.ReadString(34)) + StringResources.ReadString(5333);
 				if (!Directory.Exists(YESDBPath))
 				{
-					DirectoryInfo dirInfo = Directory.CreateDirectory(YESDBPath);
+					Directory.CreateDirectory(YESDBPath);
 				}
 				WizardDriver.SetRegistry(StringResources.ReadString(1295), YESDBPath);
 			}
@@ -182,7 +182,7 @@ namespace ElviRen
 			this.RightToLeft = (System.Windows.Forms.RightToLeft) EmbeddedDataReader.ReadInt32(4320);
 			this.StartPosition = (System.Windows.Forms.FormStartPosition) EmbeddedDataReader.ReadInt32(4324);
 			this.Text = StringResources.ReadString(5582);
-			this.Load += new System.EventHandler(this.filePathForm_Activated);
+			this.Load += new System.EventHandler(this.filePathForm_Load);
 			this.ResumeLayout(EmbeddedDataReader.ReadInt32(4328) != 0);
 			this.PerformLayout();
 		}

@@ -62,7 +62,7 @@ namespace ElviRen
 			{
 				curDB = WizardDriver.GetRegistry("InstallPath")+@"\Database";
 				if(!Directory.Exists(curDB)){
-					DirectoryInfo createdDir = Directory.CreateDirectory(curDB);				
+					Directory.CreateDirectory(curDB);				
 				}
 				WizardDriver.SetRegistry("DatabaseName",curDB);
 			}
@@ -679,7 +679,7 @@ namespace ElviRen
 			if (txt=="") return ;
 
 			RefreshDatabaseForm form = new RefreshDatabaseForm();
-			DialogResult rslt = form.ShowDialog();
+			form.ShowDialog();
 			form.Dispose();
 		}
 

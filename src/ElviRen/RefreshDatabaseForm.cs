@@ -46,7 +46,7 @@ namespace ElviRen {
                 if (scriptFile == "") return;
 
                 if (!File.Exists(scriptFile)) {
-                    DialogResult d = MessageBox.Show(ConstantData.Erro_Messages[15]);
+                    MessageBox.Show(ConstantData.Erro_Messages[15]);
                 } else {
 
                     form = new RefreshDataForm(scriptFile);

@@ -91,7 +91,7 @@ namespace ElviRen
                 AddUserToDb(server, WizardDriver.DatabaseName, WizardDriver.UserName,
                             WizardDriver.LoginName, "db_datawriter");
                 serverConnection.Disconnect();
-                DialogResult dr = MessageBox.Show(
+                MessageBox.Show(
                                     "This school database has been restored" +
                                     " to current database server.");
                 // Closes the modal dialog.

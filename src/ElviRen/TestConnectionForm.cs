@@ -104,7 +104,7 @@ namespace ElviRen
 			{
 				ExceptionForm def = new ExceptionForm();
 				def.Exception = ex;
-				DialogResult dr = def.ShowDialog();
+				def.ShowDialog();
 				def.Dispose();
 			}
 		}	
@@ -114,7 +114,7 @@ namespace ElviRen
 			Connect();
 			if (_connectionSuccess)
 			{
-				DialogResult res = MessageBox.Show(resx.ConnectSuccess);
+				MessageBox.Show(resx.ConnectSuccess);
 			}
 		}
 

@@ -145,7 +145,7 @@ namespace ElviRen
             // A missing server name shows a message box and returns "" rather than throwing.
             if (o == null)
             {
-                System.Windows.Forms.DialogResult dr = MessageBox.Show(
+                MessageBox.Show(
                     "تنظیمات شما ناقص است لطفا مجددا یکبار امپورتر را اجرا کنید");
                 return "";
             }
