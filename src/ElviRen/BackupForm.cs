@@ -33,26 +33,25 @@ namespace ElviRen
 		/// </summary>
 		private bool Check()
 		{
-			string registry = WizardDriver.GetRegistry();
-			Hashtable globalVariables = WizardDriver.GlobalVariables;
-			ServerConnection sc = new ServerConnection(registry);
+			string serverName = WizardDriver.GetRegistry();
+			ServerConnection sc = new ServerConnection(serverName);
 			sc.LoginSecure = true;
 			sc.Connect();
 			Database database = new Server(sc).Databases[WizardDriver.DatabaseName];
-			ArrayList s = new ArrayList();
+			ArrayList results = new ArrayList();
 			this.pBar.Maximum = database.Tables.Count;
 			this.pBar.Value = 0;
-			ArrayList e = new ArrayList();
+			ArrayList errors = new ArrayList();
 			foreach (Table table in database.Tables)
 			{
 				this.lbFrom.Text = "جدول " + table.Name + " در حال بررسي";
 				try
 				{
-					s.Add(table.CheckTable());
+					results.Add(table.CheckTable());
 				}
 				catch (Exception exception)
 				{
-					e.Add(exception);
+					errors.Add(exception);
 				}
 				this.pBar.Value = this.pBar.Value + 1;
 				// Lets the label and bar repaint during the blocking loop. Re-entry is blocked
@@ -61,26 +60,25 @@ namespace ElviRen
 			}
 			sc.Disconnect();
 			this.lbFrom.Text = "";
-			bool flag = true;
-			if (e.Count != 0)
+			bool confirmed = true;
+			if (errors.Count != 0)
 			{
 				CheckErrorForm checkErrorForm = new CheckErrorForm();
-				checkErrorForm.Errors = e;
+				checkErrorForm.Errors = errors;
 				if (checkErrorForm.ShowDialog() != DialogResult.OK)
 				{
-					flag = false;
+					confirmed = false;
 				}
 			}
-			return flag;
+			return confirmed;
 		}
 
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
 			this.btnOK.Enabled = false;
-			string text = string.Concat("Backup_", WizardDriver.SchoolCode, "_");
-			string registry = WizardDriver.GetRegistry();
-			string str = "Backup";
-			if (registry == "")
+			string deviceName = string.Concat("Backup_", WizardDriver.SchoolCode, "_");
+			string serverName = WizardDriver.GetRegistry();
+			if (serverName == "")
 			{
 				this.btnOK.Enabled = true;
 				return;
@@ -93,15 +91,14 @@ namespace ElviRen
 			else
 			{
 				string fileName = "";
-				string str1 = WizardDriver.GetRegistry("LastBackupFile");
-				if (!Directory.Exists(str1))
+				string backupFolder = WizardDriver.GetRegistry("LastBackupFile");
+				if (!Directory.Exists(backupFolder))
 				{
-					Directory.CreateDirectory(str1);
+					Directory.CreateDirectory(backupFolder);
 				}
-				this.dlgSave.InitialDirectory = str1;
-				int num = HejriShamsiDate.Miladi2Shamsi(DateTime.Now);
+				this.dlgSave.InitialDirectory = backupFolder;
 				// Default name is "Backup_" + SchoolCode + "_" + the Shamsi date number.
-				this.dlgSave.FileName = string.Concat(text, num.ToString());
+				this.dlgSave.FileName = string.Concat(deviceName, HejriShamsiDate.Miladi2Shamsi(DateTime.Now).ToString());
 				if (this.dlgSave.ShowDialog() != DialogResult.OK)
 				{
 					this.btnOK.Enabled = true;
@@ -118,11 +115,11 @@ namespace ElviRen
 					{
 						File.Delete(fileName);
 					}
-					ServerConnection sc = new ServerConnection(registry);
+					ServerConnection sc = new ServerConnection(serverName);
 					sc.LoginSecure = true;
 					sc.Connect();
 					Server server = new Server(sc);
-					BackupDevice backupDevice = server.BackupDevices[text];
+					BackupDevice backupDevice = server.BackupDevices[deviceName];
 					if (backupDevice != null)
 					{
 						backupDevice.Drop();
@@ -131,11 +128,11 @@ namespace ElviRen
 					// matched case-insensitively, so only the new device named after the school
 					// code refers to it.
 					backupDevice = null;
-					foreach (BackupDevice backupDevice1 in server.BackupDevices)
+					foreach (BackupDevice device in server.BackupDevices)
 					{
-						if (backupDevice1.PhysicalLocation.ToLower() == fileName.ToLower())
+						if (device.PhysicalLocation.ToLower() == fileName.ToLower())
 						{
-							backupDevice = backupDevice1;
+							backupDevice = device;
 							break;
 						}
 					}
@@ -143,17 +140,17 @@ namespace ElviRen
 					{
 						backupDevice.Drop();
 					}
-					BackupDevice backupDevice2 = new BackupDevice(server, text)
+					BackupDevice newDevice = new BackupDevice(server, deviceName)
 					{
 						BackupDeviceType = BackupDeviceType.Disk,
 						PhysicalLocation = fileName
 					};
-					backupDevice2.Create();
+					newDevice.Create();
 					Backup backup = new Backup()
 					{
-						BackupSetName = str
+						BackupSetName = "Backup"
 					};
-					backup.Devices.AddDevice(text, DeviceType.LogicalDevice);
+					backup.Devices.AddDevice(deviceName, DeviceType.LogicalDevice);
 					backup.Database = WizardDriver.DatabaseName;
 					backup.MediaName = fileName;
 					backup.PercentComplete += new PercentCompleteEventHandler(this.ProgressEvent);
