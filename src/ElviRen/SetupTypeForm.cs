@@ -166,7 +166,7 @@ namespace ElviRen
 		{
 			WizardDriver.Steps.Push(WizardStates.SetupType);
 			// With neither option checked, _nextState keeps its previous value, which is
-			// InstallationSummary on first use.
+			// Finish on first use.
 			if (rdLocal.Checked) _nextState = WizardStates.GetInstance;
 			if (rdRemote.Checked) _nextState = WizardStates.GetServer;
 			DialogResult = DialogResult.OK;

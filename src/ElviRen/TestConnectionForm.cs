@@ -13,7 +13,7 @@ namespace ElviRen
 		#region Private Fields
 
 		private WizardStates _nextState;
-		private string _connectionString;
+		private string _serverName;
 		private bool _connectionSuccess;
 		private IContainer components;
 		private Button buttonNext;
@@ -30,7 +30,7 @@ namespace ElviRen
 		public TestConnectionForm()
 		{
 			_nextState = WizardStates.Start;
-			_connectionString = "";
+			_serverName = "";
 			_connectionSuccess = false;
 			components = null;
 			InitializeComponent();
@@ -40,8 +40,8 @@ namespace ElviRen
 
 		public DialogResult ShowWizardForm()
 		{
-			_connectionString = (string)WizardDriver.GlobalVariables[StringResources.ReadString(2561)];
-			labelServerName.Text = resx.ServerName + _connectionString;
+			_serverName = (string)WizardDriver.GlobalVariables[StringResources.ReadString(2561)];
+			labelServerName.Text = resx.ServerName + _serverName;
 			// Any result other than OK, including closing the window, is reported as Cancel.
 			if (ShowDialog() != System.Windows.Forms.DialogResult.OK)
 			{
@@ -68,7 +68,7 @@ namespace ElviRen
 				return;
 			}
 			// The registry is written only after a login succeeds.
-			WizardDriver.SetRegistry(_connectionString);
+			WizardDriver.SetRegistry(_serverName);
 
 			// Pushed before leaving so the next step's Back can pop it and return here.
 			WizardDriver.Steps.Push(WizardStates.Test);
@@ -91,7 +91,7 @@ namespace ElviRen
 				// false, and Next then refuses to continue.
 				this._connectionSuccess = false;
 				string cs = string.Format(StringResources.ReadString(6730),
-					_connectionString, WizardDriver.DatabaseName,
+					_serverName, WizardDriver.DatabaseName,
 					WizardDriver.LoginName, WizardDriver.LoginPassword);
 
 				SqlConnection c = new SqlConnection(cs);

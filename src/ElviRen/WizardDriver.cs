@@ -72,7 +72,7 @@ namespace ElviRen
         /// Arguments are concatenated with no separator and a single leading "/", e.g. ("a", "b")
         /// gives "/ab". Null or no arguments store "".
         /// </summary>
-        private  static void GetGlobalVariables(params string[] arguments)
+        private  static void SetGlobalVariables(params string[] arguments)
         {
             string variables = "";
             if( arguments != null &&  arguments.Length > 0)
@@ -92,10 +92,10 @@ namespace ElviRen
 
         public static void Start(params string[] arguments)
         {
-            GetGlobalVariables(arguments);
+            SetGlobalVariables(arguments);
 
             WizardStates state = WizardStates.SetupType;
-            // The loop ends on ExitState or when a form returns Cancel. Every NextState a form can
+            // The loop ends on Finish or when a form returns Cancel. Every NextState a form can
             // return must be registered above, or the lookup yields null and the cast form throws.
             while (state != WizardStates.Finish)
             {
@@ -205,7 +205,7 @@ namespace ElviRen
             if (sk1 == null)
                  return false ;
 
-            // The date is stored as the string from HejriShamsiDate.Miladi2Shamsi.
+            // The date is stored as the yyyymmdd number from HejriShamsiDate.Miladi2Shamsi.
             sk1.SetValue("LastBackupDate", HejriShamsiDate.Miladi2Shamsi(DateTime.Now) );
             return true;
                       
@@ -216,11 +216,11 @@ namespace ElviRen
         public static System.Data.DataTable GetTableStats()
         {
             string query = "";
-            string ConStr = Convert.ToString(WizardDriver.GlobalVariables[SettingConstants.SERVERNAME]);
+            string serverName = Convert.ToString(WizardDriver.GlobalVariables[SettingConstants.SERVERNAME]);
 
             // The server name comes from GlobalVariables and the database from the
             // SchoolCode-derived DatabaseName.
-            string constr = string.Format(SettingConstants.OfflineConStr, ConStr, DatabaseName);
+            string constr = string.Format(SettingConstants.OfflineConStr, serverName, DatabaseName);
 
             System.Data.SqlClient.SqlConnection sqlCon =  new System.Data.SqlClient.SqlConnection(constr) ;
             sqlCon.Open();
