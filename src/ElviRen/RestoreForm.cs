@@ -116,10 +116,10 @@ namespace ElviRen
             {
                 loginCollection[Login].Drop();
             }
-            Microsoft.SqlServer.Management.Smo.Login Logins = new Microsoft.SqlServer.Management.Smo.Login(mDBServer, Login);
-            Logins.LoginType = LoginType.SqlLogin;
-            Logins.PasswordPolicyEnforced = false;
-            Logins.Create(LoginPassword, LoginCreateOptions.None);
+            Microsoft.SqlServer.Management.Smo.Login login = new Microsoft.SqlServer.Management.Smo.Login(mDBServer, Login);
+            login.LoginType = LoginType.SqlLogin;
+            login.PasswordPolicyEnforced = false;
+            login.Create(LoginPassword, LoginCreateOptions.None);
         }
 
         /// <summary>
@@ -129,13 +129,13 @@ namespace ElviRen
         internal static void AddUserToDb(Server mDBServer, string dbName, string userName,
                                 string loginName, params string[] roles)
         {
-            Database dbtbl = mDBServer.Databases[dbName];
-            var database = dbtbl.Users;
-            if (database.Contains(userName))
+            Database database = mDBServer.Databases[dbName];
+            var users = database.Users;
+            if (users.Contains(userName))
             {
-                database[userName].Drop();
+                users[userName].Drop();
             }
-            Microsoft.SqlServer.Management.Smo.User muser = new Microsoft.SqlServer.Management.Smo.User(dbtbl, userName);
+            Microsoft.SqlServer.Management.Smo.User muser = new Microsoft.SqlServer.Management.Smo.User(database, userName);
             muser.Login = loginName;
             muser.Create();
             foreach (string role in roles)

@@ -144,9 +144,9 @@ namespace ElviRen
         private void LoadCodes_DoWork(object sender, DoWorkEventArgs e)
         {
             this.AutoCompleteList = new ArrayList();
-            foreach (long num in WizardDriver.Schools.Keys)
+            foreach (long code in WizardDriver.Schools.Keys)
             {
-                this.AutoCompleteList.Add(num.ToString());
+                this.AutoCompleteList.Add(code.ToString());
             }
             // The sort is by string, so "100" sorts before "20".
             this.AutoCompleteList.Sort();

@@ -34,7 +34,7 @@ namespace ElviRen
                     // One row per port, so a process with no ports adds no row.
                     foreach (PortInfo port in pr.Ports)
                     {
-                        int r = dataGridView.Rows.Add(new object[] { pr.PName, port.Protocol, port.Port });
+                        dataGridView.Rows.Add(new object[] { pr.PName, port.Protocol, port.Port });
                     }
                 }
             }
