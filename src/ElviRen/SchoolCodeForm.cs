@@ -31,8 +31,9 @@ namespace ElviRen
 
         private void cbo_SchoolCode_KeyDown(object sender, KeyEventArgs e)
         {
-            // KeyPreview sends every key here before the text box sees it; only Enter accepts the
-            // current text, so digits typed so far are not taken as the code.
+            // KeyPreview sends every key here before the text box sees it; the form has no
+            // AcceptButton, so Enter comes here rather than to OK. Only Enter accepts the current
+            // text, so digits typed so far are not taken as the code.
             if (e.KeyData == Keys.Enter)
             {
                 try
@@ -117,7 +118,6 @@ namespace ElviRen
             this.cbo_SchoolCode.Name = "cbo_SchoolCode";
             this.cbo_SchoolCode.Size = new Size(200, 0x15);
             this.cbo_SchoolCode.TabIndex = 5;
-            base.AcceptButton = this.okbutt;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackgroundImage = Resources.background;

@@ -30,7 +30,7 @@ namespace ElviRen.Tests
         }
 
         [Fact]
-        public void SchoolCodeForm_TakesTheWholeNumericCodeOnOk()
+        public void SchoolCodeForm_TakesTheWholeNumericCodeOnOkAndOnEnter()
         {
             bool typed = false;
             Timer timer = Ui.OnEachTick(() =>
@@ -51,13 +51,47 @@ namespace ElviRen.Tests
                     Ui.Control<Button>(form, "okbutt").PerformClick();
                 }
             });
+            bool setad = SchoolCodeForm.Setad;
             try
             {
                 Assert.Equal(1234L, SchoolCodeForm.GetSchoolCode());
+                Assert.Equal(setad, SchoolCodeForm.Setad);
             }
             finally
             {
                 timer.Stop();
+            }
+
+            // Enter, handed on as the message loop hands on a key: on an empty box it must show the
+            // error, and on a whole code it must return the code and set Setad.
+            int presses = 0, boxes = 0;
+            Timer closer = Ui.OnEachTick(() =>
+            {
+                foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                    if (!(form is SchoolCodeForm)) { boxes++; form.Close(); }
+            });
+            timer = Ui.OnEachTick(() =>
+            {
+                foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                {
+                    if (!(form is SchoolCodeForm)) continue;
+                    TextBox box = Ui.Control<TextBox>(form, "cbo_SchoolCode");
+                    box.Text = presses++ == 0 ? "" : "4321";
+                    Message enter = Message.Create(box.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.Enter, IntPtr.Zero);
+                    if (box.PreProcessControlMessage(ref enter) != PreProcessControlState.MessageProcessed)
+                        box.WindowTarget.OnMessage(ref enter);
+                }
+            });
+            try
+            {
+                Assert.Equal(4321L, SchoolCodeForm.GetSchoolCode());
+                Assert.True(SchoolCodeForm.Setad);
+                Assert.Equal(1, boxes);
+            }
+            finally
+            {
+                timer.Stop();
+                closer.Stop();
             }
         }
     }
